@@ -1,0 +1,123 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace App.Shell {
+	public sealed partial class GradientCaptionPanel : BaseControl {
+		System.ComponentModel.IContainer components;
+		protected Label titleLabel;
+		protected Label subtitleLabel;
+		protected Label footerLabel;
+		protected Panel contentPanel;
+		string m_title;
+		string m_subtitle;
+		string m_footer;
+
+		/// <summary>
+		/// Seeds the properties from the designer-set label texts, which only exist after
+		/// InitializeComponent. Each setter writes back to a label, so the assignment order decides
+		/// which text each label ends up with.
+		/// </summary>
+		public GradientCaptionPanel() {
+			InitializeComponent();
+			Title = titleLabel.Text;
+			Subtitle = footerLabel.Text;
+			Footer = subtitleLabel.Text;
+		}
+
+		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		protected override void OnLoad(EventArgs e) {
+			base.OnLoad(e);
+		}
+
+		#region Custom properties
+		[Category("Appearance")]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public string Title {
+			get {
+				return m_title;
+			}
+			// In the designer the raw text is shown. At run time, once loaded, tokens are expanded
+			// through the terminal. Before load, only the field changes and the label keeps its
+			// old text. At run time, ApplicationServices must be an ApplicationServicesWin.
+			set {
+				m_title = value;
+				if (StartupOptions.IsDesignMode) {
+					titleLabel.Text = m_title;
+				}
+				if (Loaded)
+					titleLabel.Text = ((ApplicationServicesWin)ApplicationServices).Terminal.ProcessTokensInString(m_title);
+				Invalidate();
+			}
+		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		[Category("Appearance")]
+		public string Subtitle {
+			get {
+				return m_subtitle;
+			}
+			// Writes to footerLabel, not subtitleLabel. Same design-time and loaded rules as
+			// Title.
+			set {
+				m_subtitle = value;
+				if (StartupOptions.IsDesignMode) {
+					footerLabel.Text = m_subtitle;
+				}
+				if (Loaded)
+					footerLabel.Text = ((ApplicationServicesWin)ApplicationServices).Terminal.ProcessTokensInString(m_subtitle);
+				Invalidate();
+			}
+		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		[Category("Appearance")]
+		public string Footer {
+			get {
+				return m_footer;
+			}
+			// Writes to subtitleLabel. Same design-time and loaded rules as Title.
+			set {
+				m_footer = value;
+				if (StartupOptions.IsDesignMode) {
+					subtitleLabel.Text = m_footer;
+				}
+				if (Loaded)
+					subtitleLabel.Text = ((ApplicationServicesWin)ApplicationServices).Terminal.ProcessTokensInString(m_footer);
+				Invalidate();
+			}
+		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		[Category("Appearance")]
+		public Color StartColor {
+			get {
+				return gradient.FromColor;
+			}
+			set {
+				gradient.FromColor = value;
+				Invalidate();
+			}
+		}
+
+		[Category("Appearance")]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public Color EndColor {
+			get {
+				return gradient.ToColor;
+			}
+			set {
+				gradient.ToColor = value;
+				Invalidate();
+			}
+		}
+		#endregion
+	}
+}

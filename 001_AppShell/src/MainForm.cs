@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace App.Shell {
+
+	public sealed partial class MainForm : FormBase, IShell {
+
+		// Fields
+		private IDictionary<Block, PluginBinding> m_PluginBindings;
+		private IDictionary<MenuKey, MenuBinding> m_MenuBindings;
+		private IDictionary<Control, ItemBinding> m_MenuItemBindings;
+		private IDictionary<ToolStripItem, ItemBinding> m_ToolStripBindings;
+		private IList<Block> m_Plugins;
+		/// <summary>
+		/// Never assigned in the constructor, so Blocks stays null until a caller sets it; readers
+		/// must check for null.
+		/// </summary>
+		private List<Block> m_Blocks;
+
+		/// <summary>
+		/// Keyed by screen type, so at most one long-running screen exists per type; adding a
+		/// second of the same type replaces or collides with the first.
+		/// </summary>
+		private IDictionary<Type, Screen> m_LongRunningScreens;
+
+
+		private Block m_ActivePlugin;
+		private Block m_ActiveBlock;
+		private List<ToolStripItem> m_ActiveViewButtons;
+		private Screen m_ActiveScreen;
+
+
+		/// <summary>
+		/// Every collection except m_Blocks starts empty here, so lookups and enumerations work
+		/// before any plugin is loaded.
+		/// </summary>
+		public MainForm() {
+			InitializeComponent();
+			m_PluginBindings = new Dictionary<Block, PluginBinding>();
+			m_MenuBindings = new Dictionary<MenuKey, MenuBinding>();
+			m_MenuItemBindings = new Dictionary<Control, ItemBinding>();
+			m_ToolStripBindings = new Dictionary<ToolStripItem, ItemBinding>();
+			m_Plugins = new List<Block>();
+			m_ActivePlugin = null;
+			m_ActiveViewButtons = new List<ToolStripItem>();
+			m_ActiveScreen = null;
+			m_LongRunningScreens = new Dictionary<Type, Screen>();
+		}
+
+		/// <summary>
+		/// The watcher is released only on explicit disposal; finalizer calls skip it and go
+		/// straight to the base.
+		/// </summary>
+		protected override void Dispose(bool disposing) {
+			if (disposing)
+			{
+				if (m_screensWatcher != null) {
+					m_screensWatcher.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Base OnLoad runs first so Load handlers fire before the threading setup; in design mode
+		/// that setup is skipped entirely.
+		/// </summary>
+		protected override void OnLoad(EventArgs e) {
+			base.OnLoad(e);
+			if (!StartupOptions.DesignMode) {
+				m_enableMTA();
+			}
+		}
+
+		public IDictionary<Block, PluginBinding> PluginBindings {
+			get { return m_PluginBindings; }
+			set { m_PluginBindings = value; }
+		}
+
+
+		private IDictionary<MenuKey, MenuBinding> MenuBindings {
+			get { return m_MenuBindings; }
+			set { m_MenuBindings = value; }
+		}
+
+		private IDictionary<Control, ItemBinding> MenuItemBindings {
+			get { return m_MenuItemBindings; }
+			set { m_MenuItemBindings = value; }
+		}
+
+		private IDictionary<ToolStripItem, ItemBinding> ToolStripBindings {
+			get { return m_ToolStripBindings; }
+			set { m_ToolStripBindings = value; }
+		}
+
+		private IList<Block> Plugins {
+			get { return m_Plugins; }
+			set { m_Plugins = value; }
+		}
+
+		/// <summary>
+		/// Exposes the plugin list read-only as an enumeration; it reflects later additions because
+		/// it returns the live list.
+		/// </summary>
+		public IEnumerable<Block> AvailablePlugins {
+			get { return Plugins; }
+		}
+
+		private Block ActivePlugin {
+			get { return m_ActivePlugin; }
+			set { m_ActivePlugin = value; }
+		}
+
+		public Block ActiveBlock {
+			get { return m_ActiveBlock; }
+			set { m_ActiveBlock = value; }
+		}
+
+		public List<Block> Blocks {
+			get { return m_Blocks; }
+			set { m_Blocks = value; }
+		}
+
+		private List<ToolStripItem> ActiveViewButtons {
+			get { return m_ActiveViewButtons; }
+			set { m_ActiveViewButtons = value; }
+		}
+
+		public Screen ActiveScreen {
+			get { return m_ActiveScreen; }
+			set { m_ActiveScreen = value; }
+		}
+
+		private IDictionary<Type, Screen> LongRunningScreens {
+			get { return m_LongRunningScreens; }
+			set { m_LongRunningScreens = value; }
+		}
+
+	}
+}

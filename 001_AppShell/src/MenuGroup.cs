@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+
+namespace App.Shell {
+	public sealed partial class MenuGroup : IHost, IDisposable {
+		string m_name;
+		List<IMenuItem> m_items;
+		ItemOptions m_options;
+		Image m_image;
+		bool m_expanded;
+
+		/// <summary>
+		/// Empty name, no items, expanded, no icon.
+		/// </summary>
+		public MenuGroup()
+			: this(string.Empty) {
+		}
+
+		public MenuGroup(string name)
+			: this(name, (IMenuItem[]) null) {
+		}
+
+		public MenuGroup(string name, IMenuItem[] items)
+			: this(name, null, items) {
+		}
+
+		public MenuGroup(string name, Image icon, IMenuItem[] items)
+			: this(name, true, icon, items) {
+		}
+
+		/// <summary>
+		/// Items passed in are added one by one through Add. A null array gives an empty group, not
+		/// an error.
+		/// </summary>
+		public MenuGroup(string name, bool expanded, Image icon, IMenuItem[] items) {
+			m_options = null;
+			m_name = name;
+			m_image = icon;
+			m_items = new List<IMenuItem>();
+			m_expanded = expanded;
+			if (items != null) {
+				foreach (IMenuItem item in items)
+					Add(item);
+			}
+		}
+
+		public bool IsExpanded {
+			get { return m_expanded; }
+			set { m_expanded = value; }
+		}
+
+		public ItemOptions Options {
+			get { return m_options; }
+			set { m_options = value; }
+		}
+
+		public string Name {
+			get { return m_name; }
+		}
+
+		/// <summary>
+		/// Returns a new array on each call, so changing it does not alter the group.
+		/// </summary>
+		public IMenuItem[] Items {
+			get { return m_items.ToArray(); }
+		}
+
+		public Image Icon
+		{
+			get { return m_image; }
+			set { m_image = value; }
+		}
+
+		/// <summary>
+		/// Disposes every item and the icon, so the group owns both. Options are only dropped, not
+		/// disposed.
+		/// </summary>
+		public void Dispose() {
+			m_options = null;
+			foreach (var item in m_items)
+				item.Dispose();
+			if (m_image != null)
+				m_image.Dispose();
+		}
+	}
+}

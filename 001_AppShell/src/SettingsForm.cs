@@ -1,0 +1,186 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Evlaro.Application;
+using Evlaro.Common;
+using Evlaro.Common.Attributes;
+using Evlaro.Common.Integrity;
+using Evlaro.Common.Logging;
+using Evlaro.Common.Options;
+using Evlaro.Common.Queries;
+
+namespace App.Shell
+{
+    public partial class SettingsForm :  Form 
+    {
+
+        #region Constructor
+
+        /// <summary>
+        /// Matches the DefaultValue on CloseAction, so a new form saves state and stays open when
+        /// its close box is pressed.
+        /// </summary>
+        public SettingsForm() {
+            CloseAction = ActivationFlags.CheckStateOnClose;
+            ApplicationServices = new ApplicationInfo();
+        }
+
+        #endregion
+
+
+        #region Events
+
+        public event EventHandler SettingsChanged;
+
+        #endregion
+
+        #region NonPersistedSettings
+
+        [Category("Behavior")]
+        [DefaultValue(ActivationFlags.CheckStateOnClose)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public ActivationFlags CloseAction {
+            get;
+            set;
+        }
+
+        [Category("Behavior")]
+        [DefaultValue(true)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public virtual bool AutoDetectChildStateChanges {
+            get;
+            set;
+        }
+
+
+        [Category("Behavior")]
+        [DefaultValue(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public virtual bool AutoSaveSettingsOnStateChanged {
+            get;
+            set;
+        }
+
+
+        [Category("Behavior")]
+        [DefaultValue(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public virtual bool AutoLocateSettings {
+            get;
+            set;
+        }
+
+        #endregion
+
+        #region ProtectedProperties
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        protected IApplicationServices ApplicationServices { get; private set; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public virtual bool Updating { get; private set; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        protected virtual ComponentSettings LocatedSettings { get; private set; }
+
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        protected bool Loaded { get; private set; }
+
+        #endregion
+
+
+        #region Overrides
+        /// <summary>
+        /// Runs only at run time. If any step throws, Updating is still cleared, but Loaded stays
+        /// false and the exception leaves OnLoad.
+        /// </summary>
+        protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
+            if (!DesignMode) {
+
+                Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(Text);
+
+                try {
+                    Refresh();
+
+                    // auto-detect changes
+                    if (AutoDetectChildStateChanges)
+                        this.AttachToAllControlsRecursively();
+
+
+                    // auto-locate
+                    if (AutoLocateSettings) {
+                        // SingleOrDefault also throws when the class carries more than one
+                        // SettingsLocation.
+                        var locatedSettingsAttr = GetType().GetCustomAttributes(true).OfType<SettingsLocation>().SingleOrDefault();
+                        if (locatedSettingsAttr == null)
+                            throw new SettingsLocatorException(Strings.AutoLocateSettingsIsTrueButClassDoesNotHaveSettingsAttribute);
+                        LocatedSettings = ApplicationServices.GetSettings(locatedSettingsAttr.SettingsTypeToUse);
+                    }
+
+                    FillUI();
+
+                    LoadState();
+                } finally {
+                    Updating = false;
+                }
+                Loaded = true;
+            }
+        }
+
+        public virtual void Refresh() {
+            try {
+                // Updating is true only while handlers are attached and is cleared even if
+                // attaching throws; base.Refresh repaints either way.
+                Updating = true;
+                this.AttachToAllControlsRecursively();
+            } finally {
+                Updating = false;
+                base.Refresh();
+            }
+        }
+
+
+
+        protected override void OnControlAdded(ControlEventArgs e) {
+            if (!DesignMode) {
+                AttachToControlRecursively(e.Control);
+                base.OnControlAdded(e);
+            }
+
+        }
+
+        protected override void OnClosing(CancelEventArgs e) {
+            // Any CloseAction other than DefaultControlBehaviour cancels the close, so this path
+            // never closes the window. CheckStateOnClose saves first, Minimize minimises it, and
+            // any other value just keeps it open.
+            if (CloseAction != ActivationFlags.DefaultControlBehaviour) {
+                e.Cancel = true;
+                if (CloseAction == ActivationFlags.CheckStateOnClose)
+                    SaveState();
+
+                if (CloseAction == ActivationFlags.Minimize) {
+                    WindowState = FormWindowState.Minimized;
+                }
+            }
+        }
+
+        // WM_QUERYENDSESSION
+        protected override void WndProc(ref Message msg) {
+            if (msg.Msg == 0x0011) {
+                // Set before base handling, so code that runs while Windows asks to end the
+                // session already sees the flag.
+                ApplicationServices.ApplicationExiting = true;
+            }
+            base.WndProc(ref msg);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace Scheduler {
+	public sealed class AppException : ExceptionBase {
+		public AppException(string formatHandler, params object[] formatParams) : base(formatHandler, formatParams) {
+		}
+
+		/// <summary>
+		/// The message puts the trailing text, formatted with formatParams and given a prefix, into
+		/// the resource template together with the error description; a null trailingInfo adds
+		/// nothing.
+		/// </summary>
+		public AppException(int errorHandle, string trailingInfo, params object[] formatParams) : base(
+			(string.Format(
+				ResourceLookup.GetString(5192),
+				(trailingInfo != null) ? ResourceLookup.GetString(5207) + String.Format(trailingInfo, formatParams) : String.Empty,
+				DescribeError(errorHandle)))
+		) {
+		}
+	}
+}

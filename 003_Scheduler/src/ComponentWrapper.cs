@@ -1,0 +1,60 @@
+using System;
+using System.ComponentModel;
+
+namespace Scheduler {
+	public sealed partial class ComponentWrapper : ComponentBase, IComponent, IDisposable {
+		public ComponentWrapper() : this(new TimestampSource()) {
+		}
+
+		/// <summary>
+		/// A new wrapper starts without an owner; displayName comes from resources.
+		/// </summary>
+		public ComponentWrapper(SourceBase environment) : base(environment) {
+			this.displayName = ResourceText.GetString(3352);
+			this.owner = null;
+		}
+
+		/// <summary>
+		/// Handlers are combined atomically through Interlocked.CompareExchange and retried on
+		/// contention.
+		/// </summary>
+		public event EventHandler Disposed {
+			add {
+				EventHandler eventHandler = this.disposeEventHandlers;
+				EventHandler eventHandler2;
+				do {
+					eventHandler2 = eventHandler;
+					EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
+					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.disposeEventHandlers, value2, eventHandler2);
+				} while (eventHandler != eventHandler2);
+			}
+			remove {
+				EventHandler eventHandler = this.disposeEventHandlers;
+				EventHandler eventHandler2;
+				do {
+					eventHandler2 = eventHandler;
+					EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
+					eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.disposeEventHandlers, value2, eventHandler2);
+				} while (eventHandler != eventHandler2);
+			}
+		}
+
+		/// <summary>
+		/// Plain storage of the container site required by IComponent; null means not sited.
+		/// </summary>
+		public ISite Site {
+			get {
+				return this.site;
+			}
+
+			set {
+				this.site = value;
+			}
+		}
+
+		private sealed class HandleToken {
+			public HandleToken() {
+			}
+		}
+	}
+}
