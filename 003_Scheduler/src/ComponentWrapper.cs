@@ -3,6 +3,14 @@ using System.ComponentModel;
 
 namespace Scheduler {
 	public sealed partial class ComponentWrapper : ComponentBase, IComponent, IDisposable {
+		private string displayName;
+
+		private IContainer owner;
+
+		private EventHandler disposeEventHandlers;
+
+		private ISite site;
+
 		public ComponentWrapper() : this(new TimestampSource()) {
 		}
 
@@ -50,6 +58,15 @@ namespace Scheduler {
 			set {
 				this.site = value;
 			}
+		}
+
+		/// <summary>
+		/// Raises Disposed.
+		/// </summary>
+		public void Dispose() {
+			EventHandler handler = this.disposeEventHandlers;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		private sealed class HandleToken {

@@ -180,4 +180,27 @@ namespace Scheduler {
 		Read = 1,
 		Write = 2
 	}
+
+	/// <summary>
+	/// The kind of account a SID stands for, numbered as Windows numbers them.
+	/// </summary>
+	public enum SidNameUse {
+		User = 1,
+		Group = 2,
+		Domain = 3,
+		Alias = 4,
+		WellKnownGroup = 5,
+		DeletedAccount = 6,
+		Invalid = 7,
+		Unknown = 8,
+		Computer = 9,
+		Label = 10
+	}
+
+	[Flags]
+	public enum ShareRightFlags {
+	}
+
+	public enum ShareAccessKinds {
+	}
 }

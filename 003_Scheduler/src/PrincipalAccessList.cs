@@ -82,6 +82,30 @@ namespace Scheduler {
 		/// <summary>
 		/// Default context.
 		/// </summary>
-		private sealed class DefaultAccessContext : ILogger { }
+		private sealed class DefaultAccessContext : ILogger {
+			public void Log(string channel, string batch, string key, string value) {
+				Console.Out.WriteLine("{0} {1} {2}={3}", channel, batch, key, value);
+			}
+
+			public void LogWithSource(string channel, string batch, string key, string value, string dataOrData) {
+				Console.Out.WriteLine("{0} {1} {2}={3} ({4})", channel, batch, key, value, dataOrData);
+			}
+
+			public void LogFormat(string template, params object[] @params) {
+				Console.Out.WriteLine(template, @params);
+			}
+
+			public void Warn(string template, params object[] @params) {
+				Console.Out.WriteLine("Warning: " + template, @params);
+			}
+
+			public void Error(string template, params object[] @params) {
+				Console.Out.WriteLine("Error: " + template, @params);
+			}
+
+			public void Flush() {
+				Console.Out.Flush();
+			}
+		}
 	}
 }

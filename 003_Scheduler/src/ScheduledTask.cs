@@ -429,5 +429,19 @@ namespace Scheduler {
 			Dispose(Constants.GetValue(2076) != 0);
 			GC.SuppressFinalize(this);
 		}
+
+		/// <summary>
+		/// Releases the provider object; the task cannot be used afterwards.
+		/// </summary>
+		/// <param name="disposing">Whether managed resources are released too.</param>
+		private void Dispose(bool disposing) {
+			if (!disposed) {
+				if (Marshal.IsComObject(descriptor))
+					Marshal.ReleaseComObject(descriptor);
+				descriptor = null;
+				extendedDescriptor = null;
+				disposed = true;
+			}
+		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Scheduler;
 
 namespace Scheduler {
@@ -42,10 +44,28 @@ namespace Scheduler {
 		private bool disposed;
 
 		/// <summary>
+		/// Initializes a new instance of the TaskService class connected to this machine.
+		/// </summary>
+		public TaskService() : this(null) {
+		}
+
+		/// <summary>
+		/// Initializes a new instance of the TaskService class connected to a server.
+		/// </summary>
+		/// <param name="serverName">The server; null or empty for this machine.</param>
+		public TaskService(string serverName) {
+			// The task-scheduler service is a COM server; its stand-in (stubs/) is created here.
+			connection = new ServiceConnection();
+			connection.Connect(serverName);
+			eventSource = new ServiceEventSource(this);
+			rootFolder = new TaskFolder(this);
+		}
+
+		/// <summary>
 		/// Gets the root folder.
 		/// </summary>
 		public TaskFolder RootFolder {
-			// Nothing shown assigns this field, so it is null unless set elsewhere.
+			// Null once the service is disposed.
 			get { return rootFolder; }
 		}
 
@@ -120,6 +140,33 @@ namespace Scheduler {
 			// suppressed.
 			Dispose(Constants.GetValue(2112) != 0);
 			GC.SuppressFinalize(this);
+		}
+
+		/// <summary>
+		/// Releases the provider object; the service cannot be used afterwards.
+		/// </summary>
+		/// <param name="disposing">Whether managed resources are released too.</param>
+		private void Dispose(bool disposing) {
+			if (!disposed) {
+				if (Marshal.IsComObject(connection))
+					Marshal.ReleaseComObject(connection);
+				connection = null;
+				eventSource = null;
+				rootFolder = null;
+				disposed = true;
+			}
+		}
+
+		/// <summary>
+		/// Raises Failed for a COM error raised while working with a task.
+		/// </summary>
+		/// <param name="task">The task.</param>
+		/// <param name="exception">The COM error.</param>
+		/// <param name="location">The member of the task that failed.</param>
+		internal void ReportError(ScheduledTask task, COMException exception, [CallerMemberName] string location = null) {
+			EventHandler<ComOperationException> handler = failed;
+			if (handler != null)
+				handler(this, new ComOperationException(task, exception, location));
 		}
 	}
 }

@@ -3,6 +3,14 @@ using System.ComponentModel;
 
 namespace Scheduler {
 	public sealed partial class TimedComponent : TimedComponentBase, IComponent, IDisposable {
+		private static TimeSpan defaultTimeout;
+
+		private string instanceName;
+
+		private EventHandler disposeHandlers;
+
+		private ISite site;
+
 		/// <summary>
 		/// The default dispose wait is read once per type from a resource number in milliseconds.
 		/// </summary>
@@ -65,6 +73,15 @@ namespace Scheduler {
 			set {
 				this.site = value;
 			}
+		}
+
+		/// <summary>
+		/// Raises Disposed.
+		/// </summary>
+		public void Dispose() {
+			EventHandler handler = this.disposeHandlers;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		private sealed class LockHandle {

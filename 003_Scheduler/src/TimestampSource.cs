@@ -2,11 +2,22 @@ using System;
 
 namespace Scheduler {
 	public sealed partial class TimestampSource : SourceBase {
+		private DateTime createdUtc;
+
+		private EventHandler<UpdatedEventArgs> changeHandlers;
+
 		/// <summary>
 		/// Creation time is kept in UTC so it does not shift with local time-zone changes.
 		/// </summary>
 		public TimestampSource() {
 			this.createdUtc = DateTime.UtcNow;
+		}
+
+		/// <summary>
+		/// Gets the time the source was created, in UTC.
+		/// </summary>
+		public DateTime CreatedUtc {
+			get { return createdUtc; }
 		}
 
 		public event EventHandler<UpdatedEventArgs> Updated {

@@ -1,0 +1,7 @@
+namespace Scheduler {
+	/// <summary>
+	/// The triggers of a task.
+	/// </summary>
+	public sealed class ShareSessionList {
+	}
+}
