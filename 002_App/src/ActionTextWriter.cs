@@ -20,6 +20,10 @@ namespace App {
             Write(new string(buffer, index, count));
         }
 
+        public override void Write(char value) {
+            Write(value.ToString());
+        }
+
         public override void Write(string value) {
             // The callback is not checked for null, so a null action fails on the first write.
             WriteAction(value);

@@ -4,6 +4,7 @@ namespace App {
     using System.Collections.Concurrent;
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
+    using System.Globalization;
     using System.IO;
     using System.IO.Compression;
     using System.Linq.Expressions;
@@ -130,6 +131,49 @@ namespace App {
             }
 
         }
+        /// <summary>
+        /// Maps a key to the value it reads as: a number, else a date, else the text itself.
+        /// </summary>
+        static object pv(string key) {
+            return secondaryParsers[typeof(decimal)](key) ?? secondaryParsers[typeof(DateTime)](key) ?? key;
+        }
+
+        // The first table's parsers throw on text that does not parse.
+        static object bbv(string s) { return bool.Parse(s); }
+        static object bcd(string s) { return byte.Parse(s, CultureInfo.InvariantCulture); }
+        static object bdb(string s) { return DateTime.Parse(s, CultureInfo.InvariantCulture); }
+        static object bce(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcf(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcg(string s) { return decimal.Parse(s, CultureInfo.InvariantCulture); }
+        static object bci(string s) { return Guid.Parse(s); }
+        static object bcj(string s) { return short.Parse(s, CultureInfo.InvariantCulture); }
+        static object bck(string s) { return int.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcl(string s) { return long.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcm(string s) { return sbyte.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcn(string s) { return TimeSpan.Parse(s, CultureInfo.InvariantCulture); }
+        static object bco(string s) { return ushort.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcp(string s) { return uint.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcq(string s) { return ulong.Parse(s, CultureInfo.InvariantCulture); }
+        static object bcr(string s) { return s; }
+
+        // The second table's parsers return null for text that does not parse.
+        static object bcs(string s) { bool v; return bool.TryParse(s, out v) ? (object)v : null; }
+        static object os(string s) { byte v; return byte.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object bcv(string s) { DateTime v; return DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out v) ? (object)v : null; }
+        static object bcw(string s) { float v; return float.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ov(string s) { double v; return double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ow(string s) { decimal v; return decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ox(string s) { Guid v; return Guid.TryParse(s, out v) ? (object)v : null; }
+        static object oy(string s) { short v; return short.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object oz(string s) { int v; return int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object pa(string s) { long v; return long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object bcx(string s) { sbyte v; return sbyte.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object bcy(string s) { TimeSpan v; return TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object pd(string s) { ushort v; return ushort.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object bcz(string s) { uint v; return uint.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object bda(string s) { ulong v; return ulong.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object pi(string s) { return s; }
+
         public delegate string ValueFormatter(params object[] values);
         public sealed class NetworkValidators {
 
