@@ -1,4 +1,5 @@
 using System;
+using IMenuItem = App.Shell.ItemBinding;
 
 namespace App.Shell {
     /// <summary>

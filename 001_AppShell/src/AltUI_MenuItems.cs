@@ -69,7 +69,7 @@ namespace App.Shell {
     
     /// <summary>
     /// Combined is Secondary | Tertiary (16 + 256 = 272) and does not include Primary. Each flag
-    /// sits in its own hex nibble (0x1, 0x10, 0x100).
+    /// sits in its own hex nibble (0x1, 0x10, 0x100, and the close behaviours above them).
     /// </summary>
     [Flags()]
     public enum ActivationFlags {
@@ -83,11 +83,17 @@ namespace App.Shell {
         Tertiary = 256,
         
         Combined = 272,
+        
+        DefaultControlBehaviour = 4096,
+        
+        CheckStateOnClose = 65536,
+        
+        Minimize = 1048576,
     }
 }
 namespace App.Shell {
     
-    public sealed class ApplicationInfo : IApplicationService, IConfigurationServices, IStorageServices, IProductInformationServices, ILicenseServicesProvider, IDiagnosticServices, ISettingsLoader, IBlockRegistry, IEventSink, IHelpServices, IUserInterfaceServices, ICommandServices, IPluginLoader, IApplicationComponent, IApplicationIconProvider {
+    public sealed class ApplicationInfo : IApplicationServices, IConfigurationServices, IStorageServices, IProductInformationServices, ILicenseServicesProvider, IDiagnosticServices, ISettingsLoader, IBlockRegistry, IEventSink, IHelpServices, IUserInterfaceServices, ICommandServices, IPluginLoader, IApplicationComponent, IApplicationIconProvider {
         
         public ApplicationInfo() {
         }
@@ -106,6 +112,83 @@ namespace App.Shell {
             get {
                 return this.IconProvider.ApplicationIcon;
             }
+        }
+        
+        Icon IApplicationIconProvider.ApplicationIcon {
+            get {
+                return this.AppIcon;
+            }
+        }
+        
+        public ProductInformation ProductInformation {
+            get {
+                return ComponentRegistry.Resolve<ProductInformation>(null);
+            }
+        }
+        
+        /// <summary>
+        /// The product information processes the tokens in texts.
+        /// </summary>
+        public ProductInformation TextTemplateEngine {
+            get {
+                return this.ProductInformation;
+            }
+        }
+        
+        /// <summary>
+        /// Fills the product tokens that a text carries.
+        /// </summary>
+        public string Localize(string text) {
+            return this.TextTemplateEngine.ProcessTokensInString(text);
+        }
+        
+        public IBlockRegistry LicenseServices {
+            get {
+                return ComponentRegistry.Resolve<IBlockRegistry>(null);
+            }
+        }
+        
+        public int NumberOfUsesBySystem {
+            get {
+                return this.LicenseServices.NumberOfUsesBySystem;
+            }
+        }
+        
+        public int NumberOfUsesByUser {
+            get {
+                return this.LicenseServices.NumberOfUsesByUser;
+            }
+        }
+        
+        public bool VerifyLicense(bool perUser) {
+            return this.LicenseServices.VerifyLicense(perUser);
+        }
+        
+        public void DoLicenseNaggingImmediate(bool modal) {
+            ComponentRegistry.Resolve<IUserInterfaceServices>(null).DoLicenseNaggingImmediate(modal);
+        }
+        
+        public bool ApplicationExiting {
+            set {
+                ComponentRegistry.Resolve<IUserInterfaceServices>(null).ApplicationExiting = value;
+            }
+        }
+        
+        public bool TryExecute(string commandLine) {
+            return ComponentRegistry.Resolve<ICommandServices>(null).TryExecute(commandLine);
+        }
+        
+        public string HelpFile {
+            get {
+                return ComponentRegistry.Resolve<IHelpServices>(null).HelpFile;
+            }
+        }
+        
+        /// <summary>
+        /// Creates the settings of the given type, loaded from the user's stored settings.
+        /// </summary>
+        public Evlaro.Common.Options.ComponentSettings GetSettings(Type settingsType) {
+            return (Evlaro.Common.Options.ComponentSettings)Activator.CreateInstance(settingsType);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace App.Shell {
             InMiddleOfProcessingTokens = false;
         }
 
-        public event ApplicationBarHandler ItemActivated;
+        public event ButtonPressedHandler ItemActivated;
 
         public Control ApplicationBarControl {
             get { return m_applicationBarControl; }
@@ -80,6 +80,64 @@ namespace App.Shell {
             BuildAppTerminals();
         }
 
+        bool InMiddleOfProcessingTokens { get; set; }
+
+        /// <summary>
+        /// Adds an item; it shows as a terminal at the bottom of the bar.
+        /// </summary>
+        public void Add(ApplicationBarItem item) {
+            m_applicationBars.Add(item);
+            BuildAppTerminals();
+        }
+
+        /// <summary>
+        /// The bar is rebuilt on every resize, so it paints through a buffer.
+        /// </summary>
+        void InitializeBar() {
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        /// <summary>
+        /// Lays the items out as terminals, one strip each, stacked in the lower pane, and moves the
+        /// splitter so that the terminals fill it.
+        /// </summary>
+        void BuildAppTerminals() {
+            // Resizes during InitializeComponent come before the item list exists.
+            if (m_applicationBars == null)
+                return;
+            Control.ControlCollection terminals = m_barsSplitControl.Panel2.Controls;
+            terminals.Clear();
+            int height = 0;
+            foreach (ApplicationBarItem item in m_applicationBars) {
+                if (item.Tag == null) {
+                    ApplicationBarItem chosen = item;
+                    item.Tag = new TerminalToolStrip(item.Image, item.Label, (sender, e) => Activate(chosen));
+                }
+                // Docked strips stack upwards, so the first item is added last.
+                terminals.Add(item.Tag);
+                terminals.SetChildIndex(item.Tag, 0);
+                height += item.Tag.Height;
+            }
+            int distance = m_barsSplitControl.Height - m_barsSplitControl.SplitterWidth - height;
+            m_barsSplitControl.SplitterDistance = Math.Max(m_barsSplitControl.Panel1MinSize, distance);
+        }
+
+        /// <summary>
+        /// Checks the item's terminal alone, shows its control in the upper pane and raises
+        /// ItemActivated.
+        /// </summary>
+        void Activate(ApplicationBarItem item) {
+            foreach (ApplicationBarItem other in m_applicationBars)
+                other.Tag.IsChecked = other == item;
+            m_barsSplitControl.Panel1.Controls.Clear();
+            if (item.Control != null) {
+                item.Control.Dock = DockStyle.Fill;
+                m_barsSplitControl.Panel1.Controls.Add(item.Control);
+            }
+            if (ItemActivated != null)
+                ItemActivated(this, item);
+        }
+
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 if (components != null) {
@@ -90,6 +148,7 @@ namespace App.Shell {
         }
 
         public sealed partial class ApplicationBarItem {
+            TerminalToolStrip m_tag;
             Control m_control;
             Image m_image;
             string m_label;

@@ -22,6 +22,15 @@ namespace App.Shell {
 
         public bool Cancelled { get; set; }
 
+        private void okButton_Click(object sender, System.EventArgs e) {
+            CloseWith(DialogResult.OK);
+        }
+
+        private void cancelButton_Click(object sender, System.EventArgs e) {
+            Cancelled = true;
+            CloseWith(DialogResult.Cancel);
+        }
+
         /// <summary>
         /// components is null when the designer added none.
         /// </summary>

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace App.Shell {
@@ -33,8 +34,23 @@ namespace App.Shell {
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// Once loaded, the texts set so far are shown with their tokens processed.
+		/// </summary>
 		protected override void OnLoad(EventArgs e) {
 			base.OnLoad(e);
+			Title = m_title;
+			Subtitle = m_subtitle;
+			Footer = m_footer;
+		}
+
+		/// <summary>
+		/// Paints the background as a gradient from StartColor on the left to EndColor on the right.
+		/// </summary>
+		protected override void OnPaintBackground(PaintEventArgs e) {
+			using (Brush brush = new LinearGradientBrush(ClientRectangle, StartColor, EndColor, LinearGradientMode.Horizontal)) {
+				e.Graphics.FillRectangle(brush, ClientRectangle);
+			}
 		}
 
 		#region Custom properties
@@ -46,14 +62,14 @@ namespace App.Shell {
 			}
 			// In the designer the raw text is shown. At run time, once loaded, tokens are expanded
 			// through the terminal. Before load, only the field changes and the label keeps its
-			// old text. At run time, ApplicationServices must be an ApplicationServicesWin.
+			// old text.
 			set {
 				m_title = value;
 				if (StartupOptions.IsDesignMode) {
 					titleLabel.Text = m_title;
 				}
 				if (Loaded)
-					titleLabel.Text = ((ApplicationServicesWin)ApplicationServices).Terminal.ProcessTokensInString(m_title);
+					titleLabel.Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(m_title);
 				Invalidate();
 			}
 		}
@@ -72,7 +88,7 @@ namespace App.Shell {
 					footerLabel.Text = m_subtitle;
 				}
 				if (Loaded)
-					footerLabel.Text = ((ApplicationServicesWin)ApplicationServices).Terminal.ProcessTokensInString(m_subtitle);
+					footerLabel.Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(m_subtitle);
 				Invalidate();
 			}
 		}
@@ -90,7 +106,7 @@ namespace App.Shell {
 					subtitleLabel.Text = m_footer;
 				}
 				if (Loaded)
-					subtitleLabel.Text = ((ApplicationServicesWin)ApplicationServices).Terminal.ProcessTokensInString(m_footer);
+					subtitleLabel.Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(m_footer);
 				Invalidate();
 			}
 		}

@@ -41,6 +41,13 @@ namespace App.Shell {
             private set;
         }
         
+        /// <summary>
+        /// Tells whether a help resource is a help file.
+        /// </summary>
+        private static bool IsHelpFile(HelpResource resource) {
+            return resource.Item1 == Evlaro.Application.HelpType.File;
+        }
+        
         public string HelpFile {
             get {
                 if ((this.m_helpFile == null)) {

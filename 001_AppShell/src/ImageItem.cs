@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using IMenuItem = App.Shell.ItemBinding;
+using IHost = App.Shell.MenuKey;
 
 namespace App.Shell {
     /// <summary>
@@ -56,6 +58,23 @@ namespace App.Shell {
         public bool IsDefault {
             get { return m_defaultAction; }
             set { m_defaultAction = value; }
+        }
+
+        MenuKey ItemBinding.Owner {
+            get { return Handler; }
+            set { Handler = value; }
+        }
+
+        Image ItemBinding.Icon {
+            get { return Picture; }
+        }
+
+        bool ItemBinding.IsEnabled {
+            get { return AllowClick; }
+        }
+
+        bool ItemBinding.IsSelectable {
+            get { return IsDefault; }
         }
 
         /// <summary>

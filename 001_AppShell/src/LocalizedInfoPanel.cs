@@ -38,15 +38,14 @@ namespace App.Shell {
 
 		/// <summary>
 		/// Localization runs after base load so the designer-set texts are already in place. Each
-		/// text is used as the lookup key and replaced by its translation. ApplicationServices must
-		/// be a LocalizationServices, or the cast throws. Labels not listed, such as price, type,
-		/// expiry and status, keep their texts.
+		/// text is used as the lookup key and replaced by its translation. Labels not listed, such as
+		/// price, type, expiry and status, keep their texts.
 		/// </summary>
 		protected override void OnLoad(EventArgs e) {
 			base.OnLoad(e);
 			// The designer has no application services, so localization is skipped there.
 			if (!StartupOptions.IsDesignMode) {
-				var localizer = (LocalizationServices)ApplicationServices;
+				var localizer = ApplicationServices;
 				Text = localizer.Localize(Text);
 				nameLabel.Text = localizer.Localize(nameLabel.Text);
 				dateLabel.Text = localizer.Localize(dateLabel.Text);

@@ -68,7 +68,7 @@ namespace App.Shell {
 		/// </summary>
 		protected override void OnLoad(EventArgs e) {
 			base.OnLoad(e);
-			if (!StartupOptions.DesignMode) {
+			if (!StartupOptions.IsDesignMode) {
 				m_enableMTA();
 			}
 		}
@@ -135,6 +135,92 @@ namespace App.Shell {
 		private IDictionary<Type, Screen> LongRunningScreens {
 			get { return m_LongRunningScreens; }
 			set { m_LongRunningScreens = value; }
+		}
+
+		public IEnumerable<Block> Packages {
+			get { return AvailablePlugins; }
+		}
+
+		public bool ContainsPackage(Block package) {
+			return Plugins.Contains(package);
+		}
+
+		/// <summary>
+		/// Shows the package as a menu before the Help menu: a submenu for each of its groups, holding
+		/// the group's items. A package that is already shown is left as it is.
+		/// </summary>
+		public void AddPackage(Block package) {
+			if (ContainsPackage(package))
+				return;
+			ToolStripMenuItem menu = new ToolStripMenuItem(package.Name, package.SmallIcon);
+			menu.Available = package.IsVisible;
+			menu.Enabled = package.IsEnabled;
+			foreach (MenuKey group in package.Nodes) {
+				ToolStripMenuItem groupMenu = new ToolStripMenuItem(group.Title, group.Icon);
+				groupMenu.Enabled = group.IsEnabled;
+				foreach (ItemBinding item in group.Items) {
+					IHasText text = item as IHasText;
+					ToolStripMenuItem itemMenu = new ToolStripMenuItem(text == null ? string.Empty : text.Text, item.Icon, OnPackageItemClick);
+					itemMenu.Available = item.IsVisible;
+					itemMenu.Enabled = item.IsEnabled;
+					groupMenu.DropDownItems.Add(itemMenu);
+					ToolStripBindings[itemMenu] = item;
+				}
+				menu.DropDownItems.Add(groupMenu);
+				MenuBindings[group] = new MenuBinding(groupMenu);
+			}
+			MenuBar.Items.Insert(MenuBar.Items.IndexOf(HelpMenuItem), menu);
+			PluginBindings[package] = new PluginBinding(menu);
+			Plugins.Add(package);
+		}
+
+		/// <summary>
+		/// Takes the package's menu away. The package itself stays with its caller.
+		/// </summary>
+		public void RemovePackage(Block package) {
+			PluginBinding binding;
+			if (!PluginBindings.TryGetValue(package, out binding))
+				return;
+			foreach (MenuKey group in package.Nodes) {
+				foreach (ToolStripItem itemMenu in MenuBindings[group].Menu.DropDownItems)
+					ToolStripBindings.Remove(itemMenu);
+				MenuBindings.Remove(group);
+			}
+			MenuBar.Items.Remove(binding.Menu);
+			binding.Menu.Dispose();
+			PluginBindings.Remove(package);
+			Plugins.Remove(package);
+		}
+
+		/// <summary>
+		/// An action item runs its action; a typed item creates its type and adds it as a package
+		/// when it is one.
+		/// </summary>
+		public void ActivateItem(ItemBinding item) {
+			ActionMenuItem action = item as ActionMenuItem;
+			if (action != null && action.OnClick != null)
+				action.OnClick();
+			ITypedPackageItem typed = item as ITypedPackageItem;
+			if (typed != null) {
+				Block package = Activator.CreateInstance(typed.ItemType) as Block;
+				if (package != null)
+					AddPackage(package);
+			}
+		}
+
+		private void OnPackageItemClick(object sender, EventArgs e) {
+			ActivateItem(ToolStripBindings[(ToolStripItem)sender]);
+		}
+
+		/// <summary>
+		/// Starts the window's background work: the watcher that follows the window across screens.
+		/// </summary>
+		private void m_enableMTA() {
+			m_screensWatcher.Start();
+		}
+
+		private void m_screensWatcher_Tick(object sender, EventArgs e) {
+			ActiveScreen = Screen.FromControl(this);
 		}
 
 	}

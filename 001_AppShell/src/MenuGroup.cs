@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
+using IMenuItem = App.Shell.ItemBinding;
+using IHost = App.Shell.MenuKey;
 
 namespace App.Shell {
 	public sealed partial class MenuGroup : IHost, IDisposable {
@@ -65,6 +67,30 @@ namespace App.Shell {
 		/// </summary>
 		public IMenuItem[] Items {
 			get { return m_items.ToArray(); }
+		}
+
+		/// <summary>
+		/// The package that the group belongs to, set when the package adds it.
+		/// </summary>
+		public Block Package { get; set; }
+
+		string MenuKey.Title {
+			get { return m_name; }
+		}
+
+		/// <summary>
+		/// A group is enabled while any of its items is.
+		/// </summary>
+		public bool IsEnabled {
+			get { return m_items.Any(item => item.IsEnabled); }
+		}
+
+		/// <summary>
+		/// Adds the item and links it back to this group.
+		/// </summary>
+		public void Add(IMenuItem item) {
+			item.Owner = this;
+			m_items.Add(item);
 		}
 
 		public Image Icon

@@ -111,6 +111,56 @@ namespace App.Shell {
             }
         }
         
+        string Block.Name {
+            get {
+                return this.PackageName;
+            }
+        }
+        
+        MenuKey[] Block.Nodes {
+            get {
+                return this.Nodes2;
+            }
+        }
+        
+        Image Block.LargeIcon {
+            get {
+                return this.LargeIcon2;
+            }
+        }
+        
+        Image Block.SmallIcon {
+            get {
+                return this.SmallIcon2;
+            }
+        }
+        
+        string Block.HelpText {
+            get {
+                return this.HelpText2;
+            }
+        }
+        
+        bool Block.IsVisible {
+            get {
+                return this.IsVisible2;
+            }
+        }
+        
+        bool Block.IsEnabled {
+            get {
+                return this.IsEnabled2;
+            }
+        }
+        
+        /// <summary>
+        /// Adds the group as a child and links it back to this package.
+        /// </summary>
+        public void Add(MenuGroup group) {
+            group.Package = this;
+            this.m_children.Add(group);
+        }
+        
         /// <summary>
         /// Children are disposed first, then the icons, and null icons are skipped. The package
         /// disposes the images it was given, so they must not be shared with other owners.

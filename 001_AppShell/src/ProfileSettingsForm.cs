@@ -25,6 +25,18 @@ namespace App.Shell
         }
 
         /// <summary>
+        /// OK saves the state and closes the dialog.
+        /// </summary>
+        private void okButton_Click(object sender, System.EventArgs e) {
+            SaveState();
+            CloseWith(DialogResult.OK);
+        }
+
+        private void cancelButton_Click(object sender, System.EventArgs e) {
+            CloseWith(DialogResult.Cancel);
+        }
+
+        /// <summary>
         /// Releases designer components only on explicit disposal.
         /// </summary>
         protected override void Dispose(bool disposing) {

@@ -182,5 +182,82 @@ namespace App.Shell
         }
 
         #endregion
+
+        #region StateTracking
+
+        /// <summary>
+        /// Attaches the change handler to every control on the form.
+        /// </summary>
+        private void AttachToAllControlsRecursively() {
+            foreach (Control control in Controls)
+                AttachToControlRecursively(control);
+        }
+
+        /// <summary>
+        /// Attaches the change handler to an input control and to all the controls it holds. A
+        /// handler attached before is removed first, so attaching again never doubles it.
+        /// </summary>
+        private void AttachToControlRecursively(Control control) {
+            if (control is TextBoxBase) {
+                control.TextChanged -= OnChildStateChanged;
+                control.TextChanged += OnChildStateChanged;
+            }
+            CheckBox checkBox = control as CheckBox;
+            if (checkBox != null) {
+                checkBox.CheckedChanged -= OnChildStateChanged;
+                checkBox.CheckedChanged += OnChildStateChanged;
+            }
+            RadioButton radioButton = control as RadioButton;
+            if (radioButton != null) {
+                radioButton.CheckedChanged -= OnChildStateChanged;
+                radioButton.CheckedChanged += OnChildStateChanged;
+            }
+            foreach (Control child in control.Controls)
+                AttachToControlRecursively(child);
+        }
+
+        /// <summary>
+        /// A change in a child control of a loaded form raises SettingsChanged, and saves the
+        /// state when AutoSaveSettingsOnStateChanged is set.
+        /// </summary>
+        private void OnChildStateChanged(object sender, EventArgs e) {
+            if (!Loaded || Updating || !AutoDetectChildStateChanges)
+                return;
+            if (SettingsChanged != null)
+                SettingsChanged(this, EventArgs.Empty);
+            if (AutoSaveSettingsOnStateChanged)
+                SaveState();
+        }
+
+        /// <summary>
+        /// Closes the dialog with the result, whatever the close box would do.
+        /// </summary>
+        protected void CloseWith(DialogResult result) {
+            CloseAction = ActivationFlags.DefaultControlBehaviour;
+            DialogResult = result;
+        }
+
+        /// <summary>
+        /// Derived forms fill their controls here.
+        /// </summary>
+        protected virtual void FillUI() {
+        }
+
+        /// <summary>
+        /// Derived forms load the state of their controls here.
+        /// </summary>
+        protected virtual void LoadState() {
+        }
+
+        /// <summary>
+        /// Saves the located settings. Derived forms write the state of their controls to them
+        /// first.
+        /// </summary>
+        protected virtual void SaveState() {
+            if (LocatedSettings != null)
+                LocatedSettings.Save();
+        }
+
+        #endregion
     }
 }

@@ -18,6 +18,13 @@ namespace App.Shell {
 		}
 
 		/// <summary>
+		/// Shows whether the licence services verify the licence.
+		/// </summary>
+		internal void UpdateStatus() {
+			m_statusLabel.Text = ApplicationServices.LicenseServices.VerifyLicense(false) ? Strings.Licensed : Strings.NotLicensed;
+		}
+
+		/// <summary>
 		/// The status is read once at load and again only on explicit UpdateStatus calls. This is
 		/// skipped in the designer, where services are absent.
 		/// </summary>

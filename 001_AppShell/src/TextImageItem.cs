@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using IMenuItem = App.Shell.ItemBinding;
 
 namespace App.Shell {
 	/// <summary>

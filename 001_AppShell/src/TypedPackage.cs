@@ -32,6 +32,18 @@ namespace App.Shell {
             }
         }
         
+        public Type ItemType {
+            get {
+                return this.PackageType;
+            }
+        }
+        
+        /// <summary>
+        /// A typed package holds nothing loaded, so there is nothing to reload.
+        /// </summary>
+        public void Reload() {
+        }
+        
         /// <summary>
         /// Adds nothing beyond the base disposal. The package type needs no disposal.
         /// </summary>

@@ -1,0 +1,11 @@
+namespace App.Shell {
+    /// <summary>
+    /// Reads a string from the product's hidden resource table by id. That table is not part of
+    /// this source, so every id reads as the empty string.
+    /// </summary>
+    internal static class MessageResources {
+        internal static string GetString(int id) {
+            return string.Empty;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace App.Shell {
+    /// <summary>
+    /// Reads a number from the product's hidden resource table by id. That table is not part of
+    /// this source, so every id reads as 0.
+    /// </summary>
+    internal static class ResourceBlobs {
+        internal static int GetInt32(int id) {
+            return 0;
+        }
+    }
+}
