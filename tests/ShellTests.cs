@@ -296,8 +296,8 @@ namespace App.Tests {
 		public void RegistryAnswersTheRegisteredProviderAndDecidesTheExit() {
 			Assert.Same(PackageRegistry.Instance, PackageRegistry.Instance);
 			Assert.IsType<LicenseServices>(ComponentRegistry.Resolve<IBlockRegistry>(null));
-			IHelpServices fallback = new HelpContext(null, null);
-			Assert.Same(fallback, ComponentRegistry.Resolve<IHelpServices>(fallback));
+			IEventSink fallback = new ApplicationInfo();
+			Assert.Same(fallback, ComponentRegistry.Resolve<IEventSink>(fallback));
 
 			bool exiting = true;
 			string session = null;
