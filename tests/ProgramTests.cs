@@ -35,23 +35,18 @@ namespace App.Tests {
 
 		[Fact]
 		public void StartOpensTheMainWindowAfterOneLicenceNag() {
-			int nags = 0, started = 0;
+			int started = 0;
 			main.Started += (s, e) => started++;
-			Timer closer = new Timer { Interval = 50 };
-			closer.Tick += (s, e) => {
-				foreach (LicenseActivationForm nag in Application.OpenForms.OfType<LicenseActivationForm>().ToArray()) {
-					nags++;
-					nag.Close();
-				}
-			};
-			closer.Start();
 			ShellTests.Shown(main);
+			main.Activate();
 			Pump(() => false);
-			closer.Dispose();
 
-			Assert.Equal(1, nags);
+			LicenseActivationForm nag = Application.OpenForms.OfType<LicenseActivationForm>().Single();
+			Assert.Same(main, nag.Owner);
 			Assert.Equal(1, started);
-			Assert.True(main.Visible);
+			Assert.True(main.Visible && main.Enabled);
+			nag.Close();
+			Assert.True(nag.IsDisposed);
 			Assert.Equal("App", main.Text);
 			Assert.Equal(new[] { "&Resources", "&Help" }, main.MenuBar.Items.Cast<ToolStripItem>().Select(i => i.Text));
 			Assert.Equal("Ready", main.StatusLabel.Text);

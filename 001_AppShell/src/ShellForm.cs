@@ -52,10 +52,10 @@ namespace App.Shell {
         }
 
         /// <summary>
-        /// The nag: shows the licence activation dialog.
+        /// The nag: shows the licence activation dialog beside this form, which stays usable.
         /// </summary>
         private void Application_ThreadException() {
-            this.DoLicenseNaggingImmediate(true);
+            this.DoLicenseNaggingImmediate(false);
         }
 
         /// <summary>
