@@ -148,6 +148,8 @@ namespace App.Tests {
 		public void AppExceptionFormatsItsMessage() {
 			Assert.Equal("3 of 4", new AppException("{0} of {1}", 3, 4).Message);
 			Assert.Equal("{literal}", new AppException("{literal}").Message);
+			// The template for an error code is a hidden resource, which reads as empty.
+			Assert.Equal(string.Empty, new AppException(5, "at {0}", "host").Message);
 		}
 
 		[Fact]
