@@ -74,8 +74,9 @@ namespace Scheduler {
 				foreach (ScheduledTask task in service.RootFolder.Tasks) {
 					using (task) {
 						// Actions is null when the task's details could not be read.
-						if (task.Actions != null)
-							result.AddRange(task.Actions);
+						ShareDetailsReader actions = task.Actions;
+						if (actions != null)
+							result.AddRange(actions);
 					}
 				}
 			}
