@@ -80,6 +80,17 @@ namespace App.Tests {
 		}
 
 		[Fact]
+		public void RemovePackageTakesAwayItsMenuAfterThePackageGainedAGroup() {
+			Started();
+			ProductPackage package = new ProductPackage("Tools", true, true, null, null, "tools", new[] { new MenuGroup("Jobs", new ItemBinding[0]) });
+			main.AddPackage(package);
+			package.Add(new MenuGroup("Late", new ItemBinding[0]));
+			main.RemovePackage(package);
+			Assert.False(main.ContainsPackage(package));
+			Assert.Equal(new[] { "&Resources", "&Help" }, main.MenuBar.Items.Cast<ToolStripItem>().Select(i => i.Text));
+		}
+
+		[Fact]
 		public void StatusSetFromABackgroundThreadShows() {
 			Started();
 			Task.Run(() => main.Status = "Copied 3 files").Wait();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace App.Shell {
@@ -181,10 +182,11 @@ namespace App.Shell {
 			PluginBinding binding;
 			if (!PluginBindings.TryGetValue(package, out binding))
 				return;
-			foreach (MenuKey group in package.Nodes) {
-				foreach (ToolStripItem itemMenu in MenuBindings[group].Menu.DropDownItems)
+			// The groups are those that AddPackage made menus for; the package may hold others now.
+			foreach (KeyValuePair<MenuKey, MenuBinding> group in MenuBindings.Where(g => binding.Menu.DropDownItems.Contains(g.Value.Menu)).ToList()) {
+				foreach (ToolStripItem itemMenu in group.Value.Menu.DropDownItems)
 					ToolStripBindings.Remove(itemMenu);
-				MenuBindings.Remove(group);
+				MenuBindings.Remove(group.Key);
 			}
 			MenuBar.Items.Remove(binding.Menu);
 			binding.Menu.Dispose();
