@@ -94,6 +94,9 @@ namespace App.Tests {
 				Assert.Equal(unchecked((int)0x80070002), failure.ComErrorCode);
 				Assert.Equal(0u, task.Flags);
 				Assert.Equal(Guid.Empty, task.Identifier);
+				failure = null;
+				Assert.Null(task.Settings["Priority"]);
+				Assert.Equal("RawXml", failure.Location);
 			}
 		}
 

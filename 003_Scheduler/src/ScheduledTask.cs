@@ -335,7 +335,7 @@ namespace Scheduler {
 		public ShareDescriptorReader Settings {
 			get {
 				if (settings == null)
-					settings = new ShareDescriptorReader(descriptor);
+					settings = new ShareDescriptorReader(this);
 				return settings;
 			}
 		}

@@ -7,27 +7,29 @@ namespace Scheduler {
 	/// </summary>
 	public sealed class ShareDescriptorReader {
 		/// <summary>
-		/// Contains the provider object.
+		/// Contains the task whose definition is read.
 		/// </summary>
-		private IShareDescriptor descriptor;
+		private ScheduledTask task;
 
 		/// <summary>
 		/// Initializes a new instance of the ShareDescriptorReader class.
 		/// </summary>
-		/// <param name="provider">The provider object.</param>
-		internal ShareDescriptorReader(IShareDescriptor provider) {
-			descriptor = provider;
+		/// <param name="owner">The task whose definition is read.</param>
+		internal ShareDescriptorReader(ScheduledTask owner) {
+			task = owner;
 		}
 
 		/// <summary>
-		/// Gets the value of a setting, or null when the definition does not set it.
+		/// Gets the value of a setting, or null when the definition does not set it or cannot be
+		/// read; a provider failure is reported through the task's service.
 		/// </summary>
 		/// <param name="name">The name of the setting.</param>
 		public string this[string name] {
 			get {
 				// The definition is read on every access, so the value follows the provider.
-				string xml;
-				descriptor.GetName(out xml);
+				string xml = task.RawXml;
+				if (xml.Length == 0)
+					return null;
 				XElement setting = XDocument.Parse(xml).Descendants()
 					.Where(e => e.Name.LocalName == "Settings")
 					.Elements().FirstOrDefault(e => e.Name.LocalName == name);
