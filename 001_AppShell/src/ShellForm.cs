@@ -59,7 +59,9 @@ namespace App.Shell {
         }
 
         /// <summary>
-        /// Raises Closing, whose handlers may cancel the exit.
+        /// Raises Closing in the exit sequence, so that its handlers learn of the exit before the
+        /// shutdown command runs. They cannot cancel the exit: when one sets Cancel, OnClosing runs
+        /// that command without asking CheckExit, and the window stays open.
         /// </summary>
         private void Application_ThreadException(CancelEventArgs cancelArgs) {
             if (this.Closing != null) {
