@@ -76,11 +76,11 @@ namespace App.Shell {
             }
         }
 
+        /// <summary>
+        /// The user's nag is the system's: shown once, whichever count asks for it first.
+        /// </summary>
         private void DoLicenseNaggingImmediateUser() {
-            if (this.Nagged == false) {
-                this.Nagged = true;
-                this.Application_ThreadException();
-            }
+            this.DoLicenseNaggingImmediateSystem();
         }
 
         private void DoLicenseVerificationSystem() {
