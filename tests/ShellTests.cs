@@ -60,19 +60,23 @@ namespace App.Tests {
 
 	sealed class UserInterface : IUserInterfaceServices {
 		public bool Exiting;
-		public bool ApplicationExiting { set { Exiting = value; } }
+		public bool ApplicationExiting { get { return Exiting; } set { Exiting = value; } }
 		public void DoLicenseNaggingImmediate(bool modal) { }
 	}
 
 	public class ShellTests : IDisposable {
+		readonly UserInterface ui = new UserInterface();
+
 		public ShellTests() {
 			PackageRegistry.Instance.Register(new ProductInformation("Demo", new List<HelpResource>()));
 			PackageRegistry.Instance.Register<IBlockRegistry>(new LicenseServices());
+			PackageRegistry.Instance.Register<IUserInterfaceServices>(ui);
 		}
 
 		public void Dispose() {
 			foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
 				form.Dispose();
+			PackageRegistry.Instance.Register<IUserInterfaceServices>(null);
 		}
 
 		internal static T Shown<T>(T form) where T : Form {
@@ -200,6 +204,8 @@ namespace App.Tests {
 			form.CloseAction = ActivationFlags.DefaultControlBehaviour;
 			form.Close();
 			Assert.True(form.IsDisposed);
+			ui.Exiting = true;
+			Assert.False(new TrackedForm().CloseBox());
 		}
 
 		[Fact]
@@ -231,15 +237,8 @@ namespace App.Tests {
 
 		[Fact]
 		public void EndSessionMessageSetsApplicationExiting() {
-			UserInterface ui = new UserInterface();
-			PackageRegistry.Instance.Register<IUserInterfaceServices>(ui);
-			try {
-				Shown(new TrackedForm()).EndSession();
-				Assert.True(ui.Exiting);
-			}
-			finally {
-				PackageRegistry.Instance.Register<IUserInterfaceServices>(null);
-			}
+			Shown(new TrackedForm()).EndSession();
+			Assert.True(ui.Exiting);
 		}
 
 		[Fact]

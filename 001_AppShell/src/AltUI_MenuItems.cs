@@ -169,6 +169,9 @@ namespace App.Shell {
         }
         
         public bool ApplicationExiting {
+            get {
+                return ComponentRegistry.Resolve<IUserInterfaceServices>(null).ApplicationExiting;
+            }
             set {
                 ComponentRegistry.Resolve<IUserInterfaceServices>(null).ApplicationExiting = value;
             }

@@ -17,6 +17,7 @@ namespace App.Shell {
         }
 
         bool ApplicationExiting {
+            get;
             set;
         }
 
@@ -49,6 +50,7 @@ namespace App.Shell {
     public interface IUserInterfaceServices {
 
         bool ApplicationExiting {
+            get;
             set;
         }
 

@@ -157,10 +157,10 @@ namespace App.Shell
         }
 
         protected override void OnClosing(CancelEventArgs e) {
-            // Any CloseAction other than DefaultControlBehaviour cancels the close, so this path
-            // never closes the window. CheckStateOnClose saves first, Minimize minimises it, and
-            // any other value just keeps it open.
-            if (CloseAction != ActivationFlags.DefaultControlBehaviour) {
+            // Unless the application is exiting, any CloseAction other than DefaultControlBehaviour
+            // cancels the close. CheckStateOnClose saves first, Minimize minimises it, and any
+            // other value just keeps it open. Closing's handlers are told last.
+            if (CloseAction != ActivationFlags.DefaultControlBehaviour && !ApplicationServices.ApplicationExiting) {
                 e.Cancel = true;
                 if (CloseAction == ActivationFlags.CheckStateOnClose)
                     SaveState();
@@ -169,6 +169,7 @@ namespace App.Shell
                     WindowState = FormWindowState.Minimized;
                 }
             }
+            base.OnClosing(e);
         }
 
         // WM_QUERYENDSESSION
