@@ -214,11 +214,12 @@ namespace App.Tests {
 			int changes = 0;
 			form.SettingsChanged += (s, e) => changes++;
 			Shown(form);
-			form.Box.Text = "ignored";
-			Assert.Equal(0, changes);
-			form.AutoDetectChildStateChanges = true;
 			form.Box.Text = "counted";
 			Assert.Equal(1, changes);
+			form.AutoDetectChildStateChanges = false;
+			form.Box.Text = "ignored";
+			Assert.Equal(1, changes);
+			form.AutoDetectChildStateChanges = true;
 			Assert.Equal(0, form.Saves);
 			form.AutoSaveSettingsOnStateChanged = true;
 			form.Box.Text = "saved";

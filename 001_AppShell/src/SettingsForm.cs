@@ -18,11 +18,13 @@ namespace App.Shell
         #region Constructor
 
         /// <summary>
-        /// Matches the DefaultValue on CloseAction, so a new form saves state and stays open when
-        /// its close box is pressed.
+        /// Matches the DefaultValues on CloseAction and AutoDetectChildStateChanges, so a new form
+        /// saves state and stays open when its close box is pressed, and detects changes in its
+        /// controls.
         /// </summary>
         public SettingsForm() {
             CloseAction = ActivationFlags.CheckStateOnClose;
+            AutoDetectChildStateChanges = true;
             ApplicationServices = new ApplicationInfo();
         }
 
