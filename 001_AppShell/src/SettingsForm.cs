@@ -153,8 +153,8 @@ namespace App.Shell
         protected override void OnControlAdded(ControlEventArgs e) {
             if (!DesignMode) {
                 AttachToControlRecursively(e.Control);
-                base.OnControlAdded(e);
             }
+            base.OnControlAdded(e);
 
         }
 
