@@ -203,9 +203,9 @@ namespace Scheduler {
 		/// Gets or sets the tags.
 		/// </summary>
 		public string[] Tags {
-			// Builds a one-character separator array and splits the stored text; reading while
-			// tags is null throws.
-			get { string text = tags; char[] separators = new char[Constants.GetValue(1836)]; separators[Constants.GetValue(1840)] = (char) Constants.GetValue(1844); return ValueConverter.Normalize(text.Split(separators)); }
+			// Builds a one-character separator array and splits the stored text; with no tags
+			// stored, it reads as none.
+			get { string text = tags ?? string.Empty; char[] separators = new char[Constants.GetValue(1836)]; separators[Constants.GetValue(1840)] = (char) Constants.GetValue(1844); return ValueConverter.Normalize(text.Split(separators)); }
 			set { tags = ValueConverter.Join(value); }
 		}
 
