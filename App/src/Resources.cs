@@ -4,7 +4,7 @@ namespace App {
     /// this source, so every id reads as the empty string.
     /// </summary>
     internal static class Resources {
-        internal static string kk(int id) {
+        internal static string GetString(int id) {
             return string.Empty;
         }
     }

@@ -4,7 +4,7 @@ namespace App {
     /// this source, so every id reads as 0.
     /// </summary>
     internal static class Settings {
-        internal static int ka(int id) {
+        internal static int GetInt32(int id) {
             return 0;
         }
     }

@@ -3,7 +3,7 @@ namespace App {
         /// <summary>
         /// Joins the values with the separator.
         /// </summary>
-        internal static string ajb<T>(T[] values, string separator) {
+        internal static string Join<T>(T[] values, string separator) {
             return string.Join(separator, values);
         }
     }

@@ -37,55 +37,53 @@ namespace App {
             seededRandom = new Random(Environment.TickCount);
             // The extra characters are joined with the platform's invalid path characters to form
             // one lookup array.
-            invalidChars = (Resources.kk(17939) + StringHelpers.ajb<char>(Path.GetInvalidPathChars(), string.Empty)).ToCharArray();
-            pattern = new Regex(Resources.kk(17950));
+            invalidChars = (Resources.GetString(17939) + StringHelpers.Join<char>(Path.GetInvalidPathChars(), string.Empty)).ToCharArray();
+            pattern = new Regex(Resources.GetString(17950));
             // Each of the sixteen supported types has exactly one entry per table. Adding a
             // duplicate type here throws during static setup.
-            var e = new Dictionary<Type, Func<string, object>>();
-            e.Add(typeof(bool), bbv);
-            e.Add(typeof(byte), bcd);
-            e.Add(typeof(DateTime), bdb);
-            e.Add(typeof(float), bce);
-            e.Add(typeof(double), bcf);
-            e.Add(typeof(decimal), bcg);
-            e.Add(typeof(Guid), bci);
-            e.Add(typeof(short), bcj);
-            e.Add(typeof(int), bck);
-            e.Add(typeof(long), bcl);
-            e.Add(typeof(sbyte), bcm);
-            e.Add(typeof(TimeSpan), bcn);
-            e.Add(typeof(ushort), bco);
-            e.Add(typeof(uint), bcp);
-            e.Add(typeof(ulong), bcq);
-            e.Add(typeof(string), bcr);
-            primaryParsers = e;
+            primaryParsers = new Dictionary<Type, Func<string, object>>();
+            primaryParsers.Add(typeof(bool), ParseBoolean);
+            primaryParsers.Add(typeof(byte), ParseByte);
+            primaryParsers.Add(typeof(DateTime), ParseDateTime);
+            primaryParsers.Add(typeof(float), ParseSingle);
+            primaryParsers.Add(typeof(double), ParseDouble);
+            primaryParsers.Add(typeof(decimal), ParseDecimal);
+            primaryParsers.Add(typeof(Guid), ParseGuid);
+            primaryParsers.Add(typeof(short), ParseInt16);
+            primaryParsers.Add(typeof(int), ParseInt32);
+            primaryParsers.Add(typeof(long), ParseInt64);
+            primaryParsers.Add(typeof(sbyte), ParseSByte);
+            primaryParsers.Add(typeof(TimeSpan), ParseTimeSpan);
+            primaryParsers.Add(typeof(ushort), ParseUInt16);
+            primaryParsers.Add(typeof(uint), ParseUInt32);
+            primaryParsers.Add(typeof(ulong), ParseUInt64);
+            primaryParsers.Add(typeof(string), ParseString);
             // Second table covering the same sixteen types as the first, each mapped to its own
             // parser.
-            var x = new Dictionary<Type, Func<string, object>>();
-            x.Add(typeof(bool), bcs);
-            x.Add(typeof(byte), os);
-            x.Add(typeof(DateTime), bcv);
-            x.Add(typeof(float), bcw);
-            x.Add(typeof(double), ov);
-            x.Add(typeof(decimal), ow);
-            x.Add(typeof(Guid), ox);
-            x.Add(typeof(short), oy);
-            x.Add(typeof(int), oz);
-            x.Add(typeof(long), pa);
-            x.Add(typeof(sbyte), bcx);
-            x.Add(typeof(TimeSpan), bcy);
-            x.Add(typeof(ushort), pd);
-            x.Add(typeof(uint), bcz);
-            x.Add(typeof(ulong), bda);
-            x.Add(typeof(string), pi);
-            secondaryParsers = x;
+            secondaryParsers = new Dictionary<Type, Func<string, object>>();
+            secondaryParsers.Add(typeof(bool), ParseBooleanOrNull);
+            secondaryParsers.Add(typeof(byte), ParseByteOrNull);
+            secondaryParsers.Add(typeof(DateTime), ParseDateTimeOrNull);
+            secondaryParsers.Add(typeof(float), ParseSingleOrNull);
+            secondaryParsers.Add(typeof(double), ParseDoubleOrNull);
+            secondaryParsers.Add(typeof(decimal), ParseDecimalOrNull);
+            secondaryParsers.Add(typeof(Guid), ParseGuidOrNull);
+            secondaryParsers.Add(typeof(short), ParseInt16OrNull);
+            secondaryParsers.Add(typeof(int), ParseInt32OrNull);
+            secondaryParsers.Add(typeof(long), ParseInt64OrNull);
+            secondaryParsers.Add(typeof(sbyte), ParseSByteOrNull);
+            secondaryParsers.Add(typeof(TimeSpan), ParseTimeSpanOrNull);
+            secondaryParsers.Add(typeof(ushort), ParseUInt16OrNull);
+            secondaryParsers.Add(typeof(uint), ParseUInt32OrNull);
+            secondaryParsers.Add(typeof(ulong), ParseUInt64OrNull);
+            secondaryParsers.Add(typeof(string), ParseStringOrNull);
             state = new ParserState();
             // Kept apart from seededRandom. Random is not thread-safe, so callers sharing this
             // instance must serialize access themselves.
             sharedRandom = new Random();
             syncRoot = new Object();
-            primaryFlag = Settings.ka(3108) != 0;
-            secondaryFlag = Settings.ka(3112) != 0;
+            primaryFlag = Settings.GetInt32(3108) != 0;
+            secondaryFlag = Settings.GetInt32(3112) != 0;
         }
 
         static Random sharedRandom;
@@ -105,7 +103,7 @@ namespace App {
                 if (cachedPattern == null)
                     lock (typeof(ValueParser))
                         if (cachedPattern == null)
-                            cachedPattern = new Regex(Resources.kk(17586));
+                            cachedPattern = new Regex(Resources.GetString(17586));
                 return cachedPattern;
             }
         }
@@ -115,64 +113,64 @@ namespace App {
         }
 
         public sealed class KeyComparer : IComparer<string> {
-            readonly ComparerAdapter<object> pt = new ComparerAdapter<object>();
+            readonly ComparerAdapter<object> comparer = new ComparerAdapter<object>();
 
             public int Compare(string x, string y) {
                 // The same reference, including two nulls, is settled before the null checks run.
                 if (ReferenceEquals(x, y))
-                    return Settings.ka(3116);
+                    return Settings.GetInt32(3116);
                 if (null == y)
-                    return Settings.ka(3120);
+                    return Settings.GetInt32(3120);
                 if (null == x)
-                    return Settings.ka(3124);
-                // Both keys are mapped through pv before comparison, so ordering follows the
+                    return Settings.GetInt32(3124);
+                // Both keys are mapped through ValueOf before comparison, so ordering follows the
                 // mapped values rather than the raw strings.
-                return pt.Compare(pv(x), pv(y));
+                return comparer.Compare(ValueOf(x), ValueOf(y));
             }
 
         }
         /// <summary>
         /// Maps a key to the value it reads as: a number, else a date, else the text itself.
         /// </summary>
-        static object pv(string key) {
+        static object ValueOf(string key) {
             return secondaryParsers[typeof(decimal)](key) ?? secondaryParsers[typeof(DateTime)](key) ?? key;
         }
 
         // The first table's parsers throw on text that does not parse.
-        static object bbv(string s) { return bool.Parse(s); }
-        static object bcd(string s) { return byte.Parse(s, CultureInfo.InvariantCulture); }
-        static object bdb(string s) { return DateTime.Parse(s, CultureInfo.InvariantCulture); }
-        static object bce(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcf(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcg(string s) { return decimal.Parse(s, CultureInfo.InvariantCulture); }
-        static object bci(string s) { return Guid.Parse(s); }
-        static object bcj(string s) { return short.Parse(s, CultureInfo.InvariantCulture); }
-        static object bck(string s) { return int.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcl(string s) { return long.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcm(string s) { return sbyte.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcn(string s) { return TimeSpan.Parse(s, CultureInfo.InvariantCulture); }
-        static object bco(string s) { return ushort.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcp(string s) { return uint.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcq(string s) { return ulong.Parse(s, CultureInfo.InvariantCulture); }
-        static object bcr(string s) { return s; }
+        static object ParseBoolean(string s) { return bool.Parse(s); }
+        static object ParseByte(string s) { return byte.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseDateTime(string s) { return DateTime.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseSingle(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseDouble(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseDecimal(string s) { return decimal.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseGuid(string s) { return Guid.Parse(s); }
+        static object ParseInt16(string s) { return short.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseInt32(string s) { return int.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseInt64(string s) { return long.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseSByte(string s) { return sbyte.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseTimeSpan(string s) { return TimeSpan.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseUInt16(string s) { return ushort.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseUInt32(string s) { return uint.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseUInt64(string s) { return ulong.Parse(s, CultureInfo.InvariantCulture); }
+        static object ParseString(string s) { return s; }
 
         // The second table's parsers return null for text that does not parse.
-        static object bcs(string s) { bool v; return bool.TryParse(s, out v) ? (object)v : null; }
-        static object os(string s) { byte v; return byte.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object bcv(string s) { DateTime v; return DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out v) ? (object)v : null; }
-        static object bcw(string s) { float v; return float.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object ov(string s) { double v; return double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object ow(string s) { decimal v; return decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object ox(string s) { Guid v; return Guid.TryParse(s, out v) ? (object)v : null; }
-        static object oy(string s) { short v; return short.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object oz(string s) { int v; return int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object pa(string s) { long v; return long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object bcx(string s) { sbyte v; return sbyte.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object bcy(string s) { TimeSpan v; return TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object pd(string s) { ushort v; return ushort.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object bcz(string s) { uint v; return uint.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object bda(string s) { ulong v; return ulong.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
-        static object pi(string s) { return s; }
+        static object ParseBooleanOrNull(string s) { bool v; return bool.TryParse(s, out v) ? (object)v : null; }
+        static object ParseByteOrNull(string s) { byte v; return byte.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseDateTimeOrNull(string s) { DateTime v; return DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out v) ? (object)v : null; }
+        static object ParseSingleOrNull(string s) { float v; return float.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseDoubleOrNull(string s) { double v; return double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseDecimalOrNull(string s) { decimal v; return decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseGuidOrNull(string s) { Guid v; return Guid.TryParse(s, out v) ? (object)v : null; }
+        static object ParseInt16OrNull(string s) { short v; return short.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseInt32OrNull(string s) { int v; return int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseInt64OrNull(string s) { long v; return long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseSByteOrNull(string s) { sbyte v; return sbyte.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseTimeSpanOrNull(string s) { TimeSpan v; return TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseUInt16OrNull(string s) { ushort v; return ushort.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseUInt32OrNull(string s) { uint v; return uint.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseUInt64OrNull(string s) { ulong v; return ulong.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? (object)v : null; }
+        static object ParseStringOrNull(string s) { return s; }
 
         public delegate string ValueFormatter(params object[] values);
         public sealed class NetworkValidators {
