@@ -78,8 +78,8 @@ namespace Scheduler {
 		public int Principal { get; set; }
 		public int State { get; set; }
 		public int LastResult { get; set; }
-		public uint Revision { get; set; }
-		public uint Mask { get; set; }
+		public uint Flags { get; set; }
+		public uint Precedence { get; set; }
 		public DateTime Created { get; set; }
 		public DateTime Modified { get; set; }
 		public DateTime LastRun { get; set; }
@@ -109,24 +109,24 @@ namespace Scheduler {
 			return child == null ? null : child.Value;
 		}
 
-		void IShareDescriptor.GetDescription(out string value) { Check(); value = Name; }
+		void IShareDescriptor.GetName(out string value) { Check(); value = Name; }
 		void IShareDescriptor.SetName(string value) { Check(); Name = value; }
-		void IShareDescriptor.GetPath(out string value) { Check(); value = Description; }
+		void IShareDescriptor.GetDescription(out string value) { Check(); value = Description; }
 		void IShareDescriptor.SetDescription(string value) { Check(); Description = value; }
-		void IShareDescriptor.GetName(out string value) { Check(); value = Xml; }
-		void IShareDescriptor.GetTrusteeInfo(out StartupPhase value) { Check(); value = (StartupPhase)Principal; }
-		void IShareDescriptor.SetTrusteeInfo(StartupPhase value) { Check(); Principal = (int)value; }
-		void IShareDescriptor.GetRevision(out uint value) { Check(); value = Revision; }
-		void IShareDescriptor.GetShareDetails(out IShareDetails value) { Check(); value = this; }
+		void IShareDescriptor.GetXml(out string value) { Check(); value = Xml; }
+		void IShareDescriptor.GetPrincipal(out StartupPhase value) { Check(); value = (StartupPhase)Principal; }
+		void IShareDescriptor.SetPrincipal(StartupPhase value) { Check(); Principal = (int)value; }
+		void IShareDescriptor.GetFlags(out uint value) { Check(); value = Flags; }
+		void IShareDescriptor.GetActions(out IShareDetails value) { Check(); value = this; }
 		void IShareDescriptor.GetIdentifier(out Guid value) { Check(); value = Identifier; }
-		void IShareDescriptor.GetOptions(out ErrorCode value) { Check(); value = (ErrorCode)State; }
-		void IShareDescriptor.GetOwnerInfo(out DisplayMode value) { Check(); value = (DisplayMode)LastResult; }
-		void IShareDescriptor.GetMask(out uint value) { Check(); value = Mask; }
-		void IShareDescriptor.SetMask(uint value) { Check(); Mask = value; }
-		void IShareDescriptor.GetProvider(out object value) { Check(); value = Observer; }
-		void IShareDescriptor.SetProvider(IShareBinder value) { Check(); Observer = value; }
+		void IShareDescriptor.GetStatus(out ErrorCode value) { Check(); value = (ErrorCode)State; }
+		void IShareDescriptor.GetLastResult(out DisplayMode value) { Check(); value = (DisplayMode)LastResult; }
+		void IShareDescriptor.GetPrecedence(out uint value) { Check(); value = Precedence; }
+		void IShareDescriptor.SetPrecedence(uint value) { Check(); Precedence = value; }
+		void IShareDescriptor.GetObserver(out object value) { Check(); value = Observer; }
+		void IShareDescriptor.SetObserver(IShareBinder value) { Check(); Observer = value; }
 
-		void IShareDescriptor.GetMetadata(out FileTimes value) {
+		void IShareDescriptor.GetExecutionTimes(out FileTimes value) {
 			Check();
 			value = new FileTimes { CreatedTicks = Start, ModifiedTicks = End, AttributeBits = RepeatInterval, Reserved = StopAfter };
 		}

@@ -28,7 +28,7 @@ namespace App.Tests {
 		public void TaskReadsWhatTheProviderHolds() {
 			RegisteredTask stored = TaskSchedulerService.Register("read", Definition);
 			stored.Principal = 2;
-			stored.Revision = 7;
+			stored.Flags = 7;
 			stored.LastResult = 3;
 			stored.Start = 100;
 			stored.End = 200;
@@ -61,11 +61,11 @@ namespace App.Tests {
 				ScheduledTask task = Find(service, "before");
 				task.Name = "after";
 				task.Description = "nightly";
-				task.Precedence = Permissions2.Edit | Permissions2.Admin;
+				task.Precedence = Permissions.Edit | Permissions.Admin;
 				task.Principal = Alignment.Center;
 				ScheduledTask again = Find(service, "after");
 				Assert.Equal("nightly", again.Description);
-				Assert.Equal(Permissions2.Edit | Permissions2.Admin, again.Precedence);
+				Assert.Equal(Permissions.Edit | Permissions.Admin, again.Precedence);
 				Assert.Equal(Alignment.Center, again.Principal);
 			}
 		}

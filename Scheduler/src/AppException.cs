@@ -2,7 +2,7 @@ using System;
 
 namespace Scheduler {
 	public sealed class AppException : ExceptionBase {
-		public AppException(string formatHandler, params object[] formatParams) : base(formatHandler, formatParams) {
+		public AppException(string format, params object[] formatParams) : base(format, formatParams) {
 		}
 
 		/// <summary>
@@ -10,11 +10,11 @@ namespace Scheduler {
 		/// the resource template together with the error description; a null trailingInfo adds
 		/// nothing.
 		/// </summary>
-		public AppException(int errorHandle, string trailingInfo, params object[] formatParams) : base(
+		public AppException(int errorCode, string trailingInfo, params object[] formatParams) : base(
 			(string.Format(
 				ResourceLookup.GetString(5192),
 				(trailingInfo != null) ? ResourceLookup.GetString(5207) + String.Format(trailingInfo, formatParams) : String.Empty,
-				DescribeError(errorHandle)))
+				DescribeError(errorCode)))
 		) {
 		}
 	}

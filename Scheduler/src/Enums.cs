@@ -134,7 +134,7 @@ namespace Scheduler {
 	}
 
 	[Flags]
-	public enum Permissions2 {
+	public enum Permissions {
 		View = 1,
 		Edit = 2,
 		Share = 4,

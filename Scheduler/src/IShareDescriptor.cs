@@ -1,27 +1,27 @@
 namespace Scheduler {
 	/// <summary>
-	/// A registered task as the task service hands it out. The method names are the provider's
-	/// labels; ScheduledTask says which property each one serves.
+	/// A registered task as the task service hands it out. Each method reads or writes the
+	/// ScheduledTask property of the same name.
 	/// </summary>
 	internal interface IShareDescriptor {
-		void GetDescription(out string value);
-		void SetName(string value);
-		void GetPath(out string value);
-		void SetDescription(string value);
 		void GetName(out string value);
-		void GetTrusteeInfo(out StartupPhase value);
-		void SetTrusteeInfo(StartupPhase value);
-		void GetMetadata(out FileTimes value);
-		void GetRevision(out uint value);
-		void GetShareDetails(out IShareDetails value);
+		void SetName(string value);
+		void GetDescription(out string value);
+		void SetDescription(string value);
+		void GetXml(out string value);
+		void GetPrincipal(out StartupPhase value);
+		void SetPrincipal(StartupPhase value);
+		void GetExecutionTimes(out FileTimes value);
+		void GetFlags(out uint value);
+		void GetActions(out IShareDetails value);
 		void GetIdentifier(out System.Guid value);
-		void GetOptions(out ErrorCode value);
+		void GetStatus(out ErrorCode value);
 		void GetRunTimes(out TripleBlock value);
-		void GetOwnerInfo(out DisplayMode value);
-		void GetMask(out uint value);
-		void SetMask(uint value);
-		void GetProvider(out object value);
-		void SetProvider(IShareBinder value);
+		void GetLastResult(out DisplayMode value);
+		void GetPrecedence(out uint value);
+		void SetPrecedence(uint value);
+		void GetObserver(out object value);
+		void SetObserver(IShareBinder value);
 	}
 
 	/// <summary>

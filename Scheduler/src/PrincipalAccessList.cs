@@ -87,8 +87,8 @@ namespace Scheduler {
 				Console.Out.WriteLine("{0} {1} {2}={3}", channel, batch, key, value);
 			}
 
-			public void LogWithSource(string channel, string batch, string key, string value, string dataOrData) {
-				Console.Out.WriteLine("{0} {1} {2}={3} ({4})", channel, batch, key, value, dataOrData);
+			public void LogWithSource(string channel, string batch, string key, string value, string source) {
+				Console.Out.WriteLine("{0} {1} {2}={3} ({4})", channel, batch, key, value, source);
 			}
 
 			public void LogFormat(string template, params object[] @params) {

@@ -85,9 +85,9 @@ namespace Scheduler {
 		public string Name {
 			get {
 				try {
-					string x;
-					descriptor.GetDescription(out x);
-					return x;
+					string name;
+					descriptor.GetName(out name);
+					return name;
 				}
 				catch (COMException exception) {
 					// COM failures are handed to the service and the getter falls back to an empty
@@ -112,9 +112,9 @@ namespace Scheduler {
 		public string Description {
 			get {
 				try {
-					string x;
-					descriptor.GetPath(out x);
-					return x;
+					string description;
+					descriptor.GetDescription(out description);
+					return description;
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
@@ -137,9 +137,9 @@ namespace Scheduler {
 		public string RawXml {
 			get {
 				try {
-					string x;
-					descriptor.GetName(out x);
-					return x;
+					string xml;
+					descriptor.GetXml(out xml);
+					return xml;
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
@@ -168,19 +168,19 @@ namespace Scheduler {
 		/// </summary>
 		public Alignment Principal {
 			get {
-				StartupPhase x = (StartupPhase)Constants.GetValue(2048);
+				StartupPhase principal = (StartupPhase)Constants.GetValue(2048);
 				try {
-					descriptor.GetTrusteeInfo(out x);
+					descriptor.GetPrincipal(out principal);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
 				}
 				// If the call failed, the preset default is returned in place of a real value.
-				return (Alignment) x;
+				return (Alignment) principal;
 			}
 			set {
 				try {
-					descriptor.SetTrusteeInfo((StartupPhase)value);
+					descriptor.SetPrincipal((StartupPhase)value);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
@@ -194,10 +194,10 @@ namespace Scheduler {
 		public TaskTimeSlice ExecutionTimes {
 			get {
 				try {
-					FileTimes x;
-					descriptor.GetMetadata(out x);
+					FileTimes times;
+					descriptor.GetExecutionTimes(out times);
 					// On failure the previous snapshot, or null on the first call, is returned.
-					executionTimes = new TaskTimeSlice(x);
+					executionTimes = new TaskTimeSlice(times);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
@@ -219,14 +219,14 @@ namespace Scheduler {
 		/// </summary>
 		public uint Flags {
 			get {
-				uint x = (uint)Constants.GetValue(2052);
+				uint flags = (uint)Constants.GetValue(2052);
 				try {
-					descriptor.GetRevision(out x);
+					descriptor.GetFlags(out flags);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
 				}
-				return x;
+				return flags;
 			}
 		}
 
@@ -237,16 +237,16 @@ namespace Scheduler {
 			get {
 				try {
 					// Reads Status first, which makes its own COM call and reports its own errors.
-					WindowState x = Status;
-					if ((int)x == Constants.GetValue(2056) || (int)x == Constants.GetValue(2060)) {
+					WindowState status = Status;
+					if ((int)status == Constants.GetValue(2056) || (int)status == Constants.GetValue(2060)) {
 						// Details are only fetched for the two states checked and then cached; a
 						// null result leaves the field null so a later call retries.
 						if (actions == null) {
 							// query for the information
-							IShareDetails y;
-							descriptor.GetShareDetails(out y);
-							if (y != null)
-								actions = new ShareDetailsReader(this, y);
+							IShareDetails details;
+							descriptor.GetActions(out details);
+							if (details != null)
+								actions = new ShareDetailsReader(this, details);
 						}
 					}
 				}
@@ -280,14 +280,14 @@ namespace Scheduler {
 		/// </summary>
 		public WindowState Status {
 			get {
-				ErrorCode x = (ErrorCode)Constants.GetValue(2064);
+				ErrorCode status = (ErrorCode)Constants.GetValue(2064);
 				try {
-					descriptor.GetOptions(out x);
+					descriptor.GetStatus(out status);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
 				}
-				return (WindowState) x;
+				return (WindowState) status;
 			}
 		}
 
@@ -301,9 +301,9 @@ namespace Scheduler {
 					// reflected.
 					if (runTimes == null) {
 						// query for the information
-						TripleBlock x;
-						descriptor.GetRunTimes(out x);
-						runTimes = new TaskDateRange(x);
+						TripleBlock times;
+						descriptor.GetRunTimes(out times);
+						runTimes = new TaskDateRange(times);
 					}
 				}
 				catch (COMException exception) {
@@ -318,14 +318,14 @@ namespace Scheduler {
 		/// </summary>
 		public Direction LastResult {
 			get {
-				DisplayMode x = (DisplayMode)Constants.GetValue(2068);
+				DisplayMode lastResult = (DisplayMode)Constants.GetValue(2068);
 				try {
-					descriptor.GetOwnerInfo(out x);
+					descriptor.GetLastResult(out lastResult);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
 				}
-				return (Direction) x;
+				return (Direction) lastResult;
 			}
 		}
 
@@ -343,20 +343,20 @@ namespace Scheduler {
 		/// <summary>
 		/// Gets or sets the precedence.
 		/// </summary>
-		public Permissions2 Precedence {
+		public Permissions Precedence {
 			get {
-				uint x = (uint)Constants.GetValue(2072);
+				uint precedence = (uint)Constants.GetValue(2072);
 				try {
-					descriptor.GetMask(out x);
+					descriptor.GetPrecedence(out precedence);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
 				}
-				return (Permissions2) x;
+				return (Permissions) precedence;
 			}
 			set {
 				try {
-					descriptor.SetMask((uint) value);
+					descriptor.SetPrecedence((uint) value);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
@@ -369,20 +369,20 @@ namespace Scheduler {
 		/// </summary>
 		internal IShareBinder Observer {
 			get {
-				object x = null;
+				object observer = null;
 				try {
-					descriptor.GetProvider(out x);
+					descriptor.GetObserver(out observer);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
 				}
 				// Returns null when the provider holds no observer or one that does not implement
 				// the interface.
-				return x as IShareBinder;
+				return observer as IShareBinder;
 			}
 			set {
 				try {
-					descriptor.SetProvider(value);
+					descriptor.SetObserver(value);
 				}
 				catch (COMException exception) {
 					service.ReportError(this, exception);
