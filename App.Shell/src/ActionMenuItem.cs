@@ -1,12 +1,11 @@
 using System;
-using IMenuItem = App.Shell.ItemBinding;
 
 namespace App.Shell {
     /// <summary>
     /// Menu item that runs a delegate when clicked. It keeps its own text field rather than
     /// inheriting one.
     /// </summary>
-    public sealed class ActionMenuItem : ImageItem, IHasText, IMenuItem, IDisposable {
+    public sealed class ActionMenuItem : ImageItem, IHasText, ItemBinding, IDisposable {
         Action m_onClick;
         string m_text;
 

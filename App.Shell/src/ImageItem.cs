@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using IMenuItem = App.Shell.ItemBinding;
-using IHost = App.Shell.MenuKey;
 
 namespace App.Shell {
     /// <summary>
@@ -9,8 +7,8 @@ namespace App.Shell {
     /// plus the host it belongs to. Dispose releases the image, so an item owns the image it is
     /// given.
     /// </summary>
-    public class ImageItem : IMenuItem, IDisposable {
-        IHost m_handler;
+    public class ImageItem : ItemBinding, IDisposable {
+        MenuKey m_handler;
         Image m_image;
         bool m_visible;
         bool m_enabled;
@@ -35,7 +33,7 @@ namespace App.Shell {
             IsDefault = isDefault;
         }
 
-        public IHost Handler {
+        public MenuKey Handler {
             get { return m_handler; }
             set { m_handler = value; }
         }

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using IMenuItem = App.Shell.ItemBinding;
-using IHost = App.Shell.MenuKey;
 
 namespace App.Shell {
-	public sealed partial class MenuGroup : IHost, IDisposable {
+	public sealed partial class MenuGroup : MenuKey, IDisposable {
 		string m_name;
-		List<IMenuItem> m_items;
+		List<ItemBinding> m_items;
 		ItemOptions m_options;
 		Image m_image;
 		bool m_expanded;
@@ -21,14 +19,14 @@ namespace App.Shell {
 		}
 
 		public MenuGroup(string name)
-			: this(name, (IMenuItem[]) null) {
+			: this(name, (ItemBinding[]) null) {
 		}
 
-		public MenuGroup(string name, IMenuItem[] items)
+		public MenuGroup(string name, ItemBinding[] items)
 			: this(name, null, items) {
 		}
 
-		public MenuGroup(string name, Image icon, IMenuItem[] items)
+		public MenuGroup(string name, Image icon, ItemBinding[] items)
 			: this(name, true, icon, items) {
 		}
 
@@ -36,14 +34,14 @@ namespace App.Shell {
 		/// Items passed in are added one by one through Add. A null array gives an empty group, not
 		/// an error.
 		/// </summary>
-		public MenuGroup(string name, bool expanded, Image icon, IMenuItem[] items) {
+		public MenuGroup(string name, bool expanded, Image icon, ItemBinding[] items) {
 			m_options = null;
 			m_name = name;
 			m_image = icon;
-			m_items = new List<IMenuItem>();
+			m_items = new List<ItemBinding>();
 			m_expanded = expanded;
 			if (items != null) {
-				foreach (IMenuItem item in items)
+				foreach (ItemBinding item in items)
 					Add(item);
 			}
 		}
@@ -65,7 +63,7 @@ namespace App.Shell {
 		/// <summary>
 		/// Returns a new array on each call, so changing it does not alter the group.
 		/// </summary>
-		public IMenuItem[] Items {
+		public ItemBinding[] Items {
 			get { return m_items.ToArray(); }
 		}
 
@@ -88,7 +86,7 @@ namespace App.Shell {
 		/// <summary>
 		/// Adds the item and links it back to this group.
 		/// </summary>
-		public void Add(IMenuItem item) {
+		public void Add(ItemBinding item) {
 			item.Owner = this;
 			m_items.Add(item);
 		}

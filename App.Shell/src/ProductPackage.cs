@@ -37,7 +37,7 @@ namespace App.Shell {
             this.m_name = name;
             this.m_largeIcon = largeIcon;
             this.m_smallIcon = smallIcon;
-            // Created before the groups loop. Nodes2 and Dispose rely on this list never being
+            // Created before the groups loop. Nodes and Dispose rely on this list never being
             // null, even when groups is null.
             this.m_children = new List<MenuKey>();
             if ((groups != null)){
@@ -48,7 +48,7 @@ namespace App.Shell {
             }
         }
         
-        public bool IsEnabled2 {
+        public bool IsEnabled {
             get {
                 return this.m_isEnabled;
             }
@@ -57,7 +57,7 @@ namespace App.Shell {
             }
         }
         
-        public bool IsVisible2 {
+        public bool IsVisible {
             get {
                 return this.m_isVisible;
             }
@@ -75,7 +75,7 @@ namespace App.Shell {
             }
         }
         
-        public Image LargeIcon2 {
+        public Image LargeIcon {
             get {
                 return this.m_largeIcon;
             }
@@ -84,7 +84,7 @@ namespace App.Shell {
             }
         }
         
-        public Image SmallIcon2 {
+        public Image SmallIcon {
             get {
                 return this.m_smallIcon;
             }
@@ -96,13 +96,13 @@ namespace App.Shell {
         /// <summary>
         /// Returns a copy, so changing the returned array does not change the package's children.
         /// </summary>
-        public MenuKey[] Nodes2 {
+        public MenuKey[] Nodes {
             get {
                 return this.m_children.ToArray();
             }
         }
         
-        public string HelpText2 {
+        public string HelpText {
             get {
                 return this.m_helpText;
             }
@@ -114,42 +114,6 @@ namespace App.Shell {
         string Block.Name {
             get {
                 return this.PackageName;
-            }
-        }
-        
-        MenuKey[] Block.Nodes {
-            get {
-                return this.Nodes2;
-            }
-        }
-        
-        Image Block.LargeIcon {
-            get {
-                return this.LargeIcon2;
-            }
-        }
-        
-        Image Block.SmallIcon {
-            get {
-                return this.SmallIcon2;
-            }
-        }
-        
-        string Block.HelpText {
-            get {
-                return this.HelpText2;
-            }
-        }
-        
-        bool Block.IsVisible {
-            get {
-                return this.IsVisible2;
-            }
-        }
-        
-        bool Block.IsEnabled {
-            get {
-                return this.IsEnabled2;
             }
         }
         

@@ -1,13 +1,12 @@
 using System;
 using System.Drawing;
-using IMenuItem = App.Shell.ItemBinding;
 
 namespace App.Shell {
 	/// <summary>
 	/// Image item with a text label. The text is virtual so derived items can supply it another
 	/// way.
 	/// </summary>
-	public class TextImageItem : ImageItem, IHasText, IMenuItem, IDisposable {
+	public class TextImageItem : ImageItem, IHasText, ItemBinding, IDisposable {
 		string m_linkText;
 
 		/// <summary>
