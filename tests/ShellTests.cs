@@ -157,7 +157,7 @@ namespace App.Tests {
 			Shown(host);
 			Assert.Equal("Demo setup", Find<Label>(caption, "titleLabel").Text);
 			caption.Subtitle = "{ProductName} step";
-			Assert.Equal("Demo step", Find<Label>(caption, "footerLabel").Text);
+			Assert.Equal("Demo step", Find<Label>(caption, "subtitleLabel").Text);
 			using (Bitmap bitmap = new Bitmap(caption.Width, caption.Height)) {
 				caption.DrawToBitmap(bitmap, new Rectangle(Point.Empty, caption.Size));
 				Color left = bitmap.GetPixel(1, caption.Height / 2), right = bitmap.GetPixel(caption.Width - 2, caption.Height / 2);

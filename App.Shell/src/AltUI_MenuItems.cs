@@ -302,7 +302,7 @@ namespace App.Shell {
                 string sessionId = string.Empty;
                 // If this first command does not run, the close is cancelled.
                 if (this.ApplicationServices.TryExecute(MessageResources.GetString(3833))) {
-                    this.Application_ThreadException(cancelArgs);
+                    this.RaiseClosing(cancelArgs);
                     applicationExitingTemp = cancelArgs.Cancel;
                     if ((applicationExitingTemp == false)) {
                         // CheckExit can change the flag and supply the session id through its ref

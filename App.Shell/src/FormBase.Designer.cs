@@ -8,7 +8,7 @@ namespace App.Shell {
         private System.Windows.Forms.ToolStripMenuItem m_menuStripHelp;
         private System.Windows.Forms.ToolStrip m_toolStrip;
         private System.Windows.Forms.StatusStrip m_statusStrip;
-        private System.Windows.Forms.ToolStripStatusLabel m_toolStripMenuItemStatus;
+        private System.Windows.Forms.ToolStripStatusLabel m_toolStripStatusLabel;
         
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
@@ -17,7 +17,7 @@ namespace App.Shell {
             this.m_menuStripHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.m_toolStrip = new System.Windows.Forms.ToolStrip();
             this.m_statusStrip = new System.Windows.Forms.StatusStrip();
-            this.m_toolStripMenuItemStatus = new System.Windows.Forms.ToolStripStatusLabel();
+            this.m_toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.m_menuStrip.SuspendLayout();
             this.m_statusStrip.SuspendLayout();
             this.SuspendLayout();
@@ -54,17 +54,17 @@ namespace App.Shell {
             // m_statusStrip
             // 
             this.m_statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.m_toolStripMenuItemStatus});
+                this.m_toolStripStatusLabel});
             this.m_statusStrip.Location = new System.Drawing.Point(0, 539);
             this.m_statusStrip.Name = "m_statusStrip";
             this.m_statusStrip.Size = new System.Drawing.Size(784, 22);
             this.m_statusStrip.TabIndex = 2;
             // 
-            // m_toolStripMenuItemStatus
+            // m_toolStripStatusLabel
             // 
-            this.m_toolStripMenuItemStatus.Name = "m_toolStripMenuItemStatus";
-            this.m_toolStripMenuItemStatus.Size = new System.Drawing.Size(39, 17);
-            this.m_toolStripMenuItemStatus.Text = "Ready";
+            this.m_toolStripStatusLabel.Name = "m_toolStripStatusLabel";
+            this.m_toolStripStatusLabel.Size = new System.Drawing.Size(39, 17);
+            this.m_toolStripStatusLabel.Text = "Ready";
             // 
             // FormBase
             // 

@@ -39,7 +39,7 @@ namespace App.Shell {
         
         public ToolStripStatusLabel StatusLabel {
             get {
-                return this.m_toolStripMenuItemStatus;
+                return this.m_toolStripStatusLabel;
             }
         }
         
@@ -61,11 +61,11 @@ namespace App.Shell {
         /// </summary>
         public override string Status {
             get {
-                return this.m_toolStripMenuItemStatus.Text;
+                return this.m_toolStripStatusLabel.Text;
             }
             set {
                 this.InvokeOnUIThread(new Action(() => {
-                    this.m_toolStripMenuItemStatus.Text = value;
+                    this.m_toolStripStatusLabel.Text = value;
                 }), ResourceBlobs.GetInt32(2316) != 0);
             }
         }

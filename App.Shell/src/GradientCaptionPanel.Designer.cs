@@ -7,8 +7,8 @@ namespace App.Shell {
 		private void InitializeComponent() {
 			this.gradient = new Evlaro.Common.Drawing.Gradient();
 			this.titleLabel = new System.Windows.Forms.Label();
-			this.subtitleLabel = new System.Windows.Forms.Label();
 			this.footerLabel = new System.Windows.Forms.Label();
+			this.subtitleLabel = new System.Windows.Forms.Label();
 			this.contentPanel = new System.Windows.Forms.Panel();
 			this.SuspendLayout();
 			// 
@@ -29,26 +29,26 @@ namespace App.Shell {
 			this.titleLabel.Size = new System.Drawing.Size(400, 26);
 			this.titleLabel.TabIndex = 0;
 			// 
-			// subtitleLabel
-			// 
-			this.subtitleLabel.BackColor = System.Drawing.Color.Transparent;
-			this.subtitleLabel.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.subtitleLabel.Location = new System.Drawing.Point(0, 46);
-			this.subtitleLabel.Name = "subtitleLabel";
-			this.subtitleLabel.Padding = new System.Windows.Forms.Padding(8, 0, 0, 0);
-			this.subtitleLabel.Size = new System.Drawing.Size(400, 18);
-			this.subtitleLabel.TabIndex = 2;
-			// 
 			// footerLabel
 			// 
 			this.footerLabel.BackColor = System.Drawing.Color.Transparent;
-			this.footerLabel.Dock = System.Windows.Forms.DockStyle.Top;
-			this.footerLabel.ForeColor = System.Drawing.Color.White;
-			this.footerLabel.Location = new System.Drawing.Point(0, 26);
+			this.footerLabel.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.footerLabel.Location = new System.Drawing.Point(0, 46);
 			this.footerLabel.Name = "footerLabel";
 			this.footerLabel.Padding = new System.Windows.Forms.Padding(8, 0, 0, 0);
 			this.footerLabel.Size = new System.Drawing.Size(400, 18);
-			this.footerLabel.TabIndex = 1;
+			this.footerLabel.TabIndex = 2;
+			// 
+			// subtitleLabel
+			// 
+			this.subtitleLabel.BackColor = System.Drawing.Color.Transparent;
+			this.subtitleLabel.Dock = System.Windows.Forms.DockStyle.Top;
+			this.subtitleLabel.ForeColor = System.Drawing.Color.White;
+			this.subtitleLabel.Location = new System.Drawing.Point(0, 26);
+			this.subtitleLabel.Name = "subtitleLabel";
+			this.subtitleLabel.Padding = new System.Windows.Forms.Padding(8, 0, 0, 0);
+			this.subtitleLabel.Size = new System.Drawing.Size(400, 18);
+			this.subtitleLabel.TabIndex = 1;
 			// 
 			// contentPanel
 			// 
@@ -62,8 +62,8 @@ namespace App.Shell {
 			// GradientCaptionPanel
 			// 
 			this.Controls.Add(this.contentPanel);
-			this.Controls.Add(this.subtitleLabel);
 			this.Controls.Add(this.footerLabel);
+			this.Controls.Add(this.subtitleLabel);
 			this.Controls.Add(this.titleLabel);
 			this.Name = "GradientCaptionPanel";
 			this.Size = new System.Drawing.Size(400, 64);

@@ -23,8 +23,8 @@ namespace App.Shell {
 		public GradientCaptionPanel() {
 			InitializeComponent();
 			Title = titleLabel.Text;
-			Subtitle = footerLabel.Text;
-			Footer = subtitleLabel.Text;
+			Subtitle = subtitleLabel.Text;
+			Footer = footerLabel.Text;
 		}
 
 		protected override void Dispose(bool disposing) {
@@ -80,15 +80,14 @@ namespace App.Shell {
 			get {
 				return m_subtitle;
 			}
-			// Writes to footerLabel, not subtitleLabel. Same design-time and loaded rules as
-			// Title.
+			// Same design-time and loaded rules as Title.
 			set {
 				m_subtitle = value;
 				if (StartupOptions.IsDesignMode) {
-					footerLabel.Text = m_subtitle;
+					subtitleLabel.Text = m_subtitle;
 				}
 				if (Loaded)
-					footerLabel.Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(m_subtitle);
+					subtitleLabel.Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(m_subtitle);
 				Invalidate();
 			}
 		}
@@ -99,14 +98,14 @@ namespace App.Shell {
 			get {
 				return m_footer;
 			}
-			// Writes to subtitleLabel. Same design-time and loaded rules as Title.
+			// Same design-time and loaded rules as Title.
 			set {
 				m_footer = value;
 				if (StartupOptions.IsDesignMode) {
-					subtitleLabel.Text = m_footer;
+					footerLabel.Text = m_footer;
 				}
 				if (Loaded)
-					subtitleLabel.Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(m_footer);
+					footerLabel.Text = ApplicationServices.TextTemplateEngine.ProcessTokensInString(m_footer);
 				Invalidate();
 			}
 		}

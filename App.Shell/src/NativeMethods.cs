@@ -49,10 +49,10 @@ namespace App.Shell {
         internal static extern QueryDebugPortDelegate GetProcAddressDebugPort(IntPtr hMod, string procName);
 
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetProcAddress", CharSet = System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = true)]
-        internal static extern CheckRemoteDebuggerDelegate GetProcAddressDebuggerPresent(IntPtr hMod, string procName);
+        internal static extern CheckRemoteDebuggerDelegate GetProcAddressRemoteDebugger(IntPtr hMod, string procName);
 
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetProcAddress", CharSet = System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = true)]
-        internal static extern IsDebuggerPresentDelegate GetProcAddressRemoteDebugger(IntPtr hMod, string procName);
+        internal static extern IsDebuggerPresentDelegate GetProcAddressDebuggerPresent(IntPtr hMod, string procName);
 
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetProcAddress", CharSet = System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = true)]
         internal static extern OutputDebugStringDelegate GetProcAddressOutputDebugString(IntPtr hMod, string procName);

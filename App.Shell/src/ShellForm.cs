@@ -63,7 +63,7 @@ namespace App.Shell {
         /// shutdown command runs. They cannot cancel the exit: when one sets Cancel, OnClosing runs
         /// that command without asking CheckExit, and the window stays open.
         /// </summary>
-        private void Application_ThreadException(CancelEventArgs cancelArgs) {
+        private void RaiseClosing(CancelEventArgs cancelArgs) {
             if (this.Closing != null) {
                 this.Closing(this, cancelArgs);
             }
